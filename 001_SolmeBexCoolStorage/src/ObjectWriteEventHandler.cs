@@ -1,0 +1,7 @@
+namespace SolmeBex.CoolStorage
+{
+    /// <summary>
+    /// Passes the typed sender so handlers need no cast.
+    /// </summary>
+    public delegate void ObjectWriteEventHandler<T>(T sender, ObjectWriteEventArgs e);
+}

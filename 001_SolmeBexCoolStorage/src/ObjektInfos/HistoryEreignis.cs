@@ -1,0 +1,13 @@
+namespace SolmeBex.CoolStorage.ObjektInfos
+{
+    /// <summary>
+    /// Unbekannt is the default value.
+    /// </summary>
+    public enum HistoryEreignis
+    {
+        Unbekannt,
+        Angelegt,
+        Bearbeitet,
+        Geloescht
+    }
+}

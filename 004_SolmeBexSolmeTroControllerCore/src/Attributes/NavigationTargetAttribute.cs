@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace SolmeBex.SolmeTro.Controller.Core.Attributes
+{
+    [AttributeUsage(AttributeTargets.Class, Inherited = false, AllowMultiple = false)]
+    public class NavigationTargetAttribute : Attribute
+    {
+        private string _targetKey;
+        public string TargetKey => _targetKey;
+
+        public static Dictionary<string, Type> GetTargets(Assembly assembly)
+        {
+            // Maps each key to the class carrying the attribute; a key used on two classes makes
+            // ToDictionary throw.
+            return assembly.GetTypes().Select(d => d.GetCustomAttributes<NavigationTargetAttribute>().Select(e => (e, d))).SelectMany(d => d).ToDictionary(d => d.e._targetKey, d => d.d);
+        }
+
+        public NavigationTargetAttribute(string targetKey)
+        {
+            _targetKey = targetKey;
+        }
+    }
+}

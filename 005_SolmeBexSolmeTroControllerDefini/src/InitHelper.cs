@@ -1,0 +1,35 @@
+using SolmeBex.CoolStorage;
+using SolmeBex.CoolStorage.SQLite;
+using SolmeBex.SolmeTro.Controller.Core.ViewModels;
+using SolmeBex.SolmeTro.Controller.Definitions.Services;
+using System;
+using System.IO;
+
+namespace SolmeBex.SolmeTro.Controller.Definitions
+{
+    public static class InitHelper
+    {
+        /// <summary>
+        /// Registers the settings service before binding the database named "FleetController".
+        /// </summary>
+        public static void Init()
+        {
+            ViewModelLocator.TryRegister<Core.Services.ISettingService, SettingService>();
+            var folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+            var databasePath = System.IO.Path.Combine(folder, "Database.db");
+
+            // The SQLite file is created empty on first start so the data provider always opens an
+            // existing file.
+            if (!System.IO.File.Exists(databasePath))
+            {
+                System.IO.File.WriteAllText(databasePath, string.Empty);
+            }
+
+            // Journal in memory with synchronous off trades crash durability for write speed on
+            // the device.
+            CSConfig.SetDB(new CSDataProviderSQLite($"Data Source={databasePath};Version=3;Journal Mode=Memory;synchronous=Off;"), "FleetController");
+            // Als erstes immer das DB-Objekt Laden
+            GC.KeepAlive(CSConfig.GetDB("FleetController"));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SevenZip;
+
+public interface ISetDecoderProperties
+{
+	/// <summary>
+	/// Takes the properties bytes that were written by WriteCoderProperties.
+	/// </summary>
+	void SetDecoderProperties(byte[] properties);
+}

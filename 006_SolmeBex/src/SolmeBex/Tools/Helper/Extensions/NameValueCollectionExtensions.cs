@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Web;
+
+namespace SolmeBex.Tools.Helper.Extensions
+{
+	public static class NameValueCollectionExtensions
+	{
+		public static string ToQueryString(this NameValueCollection nvc)
+		{
+			List<string> values = new List<string>();
+
+			foreach (string e in nvc)
+			{
+				// Only values are URL-encoded; keys go in as they are, and a null key is written
+				// as an empty name.
+				values.Add(e + "=" + HttpUtility.UrlEncode(nvc[e]));
+			}
+
+			string urlData = String.Join("&", values.ToArray());
+
+			return urlData;
+		}
+	}
+}
