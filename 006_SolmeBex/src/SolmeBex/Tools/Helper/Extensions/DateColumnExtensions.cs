@@ -28,9 +28,9 @@ namespace SolmeBex.Tools.Helper.Extensions
 			else
 			{
 				int i = col.Table.Columns.IndexOf(afterColumnName);
-				// When the anchor is last, SetOrdinal(i) puts the moved column in the last place,
-				// behind the anchor.
-				if (i + 1 == col.Table.Columns.Count)
+				// When the column stands before the anchor (always so when the anchor is last),
+				// taking it out shifts the anchor left, so SetOrdinal(i) puts it right behind.
+				if (i + 1 == col.Table.Columns.Count || col.Ordinal < i)
 					col.SetOrdinal(i);
 				else
 					col.SetOrdinal(i + 1);

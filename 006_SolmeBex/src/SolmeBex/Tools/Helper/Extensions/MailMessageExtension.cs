@@ -11,7 +11,7 @@ namespace SolmeBex.Tools.Helper.Extensions
 	{
 		public static void Save(this MailMessage Message, string filePathName)
 		{
-			// MailWriter and the non-public Send and Close are found by reflection; their names
+			// MailWriter and the non-public SendAsync and Close are found by reflection; their names
 			// and signatures belong to the framework's internals, and a member that is missing
 			// gives a null and a NullReferenceException.
 			Assembly assembly = typeof(SmtpClient).Assembly;
@@ -24,24 +24,24 @@ namespace SolmeBex.Tools.Helper.Extensions
 				var _mailWriterContructor = _mailWriterType.GetConstructor(
 					BindingFlags.Instance | BindingFlags.NonPublic,
 					null,
-					new[] { typeof(System.IO.Stream) },
+					new[] { typeof(System.IO.Stream), typeof(bool) },
 					null);
 
-				// Construct MailWriter object with our FileStream
-				var _mailWriter = _mailWriterContructor.Invoke(new object[] { _fileStream });
+				// Construct MailWriter object with our FileStream; no SMTP dot-stuffing in a file
+				var _mailWriter = _mailWriterContructor.Invoke(new object[] { _fileStream, false });
 				
-				// Get reflection info for Send() method on MailMessage
+				// Get reflection info for SendAsync<SyncReadWriteAdapter>() method on MailMessage
 				var _sendMethod = typeof(MailMessage).GetMethod(
-					"Send",
-					BindingFlags.Instance | BindingFlags.NonPublic);
+					"SendAsync",
+					BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(assembly.GetType("System.Net.SyncReadWriteAdapter"));
 
-				// Call method passing in MailWriter
-				_sendMethod.Invoke(
+				// Call method passing in MailWriter (sendEnvelope, allowUnicode), synchronously
+				((System.Threading.Tasks.Task)_sendMethod.Invoke(
 					Message,
 					BindingFlags.Instance | BindingFlags.NonPublic,
 					null,
-					new[] { _mailWriter, true },
-					null);
+					new object[] { _mailWriter, true, false, System.Threading.CancellationToken.None },
+					null)).GetAwaiter().GetResult();
 
 				// Finally get reflection info for Close() method on our MailWriter
 				var _closeMethod = _mailWriter.GetType().GetMethod(

@@ -36,6 +36,29 @@ namespace SolmeBex.Tools.Helper.Tools
         }
 
         /// <summary>
+        /// Konstruktor für bundesweite Feiertage, geführt unter Bundeslaender.Unknown
+        /// </summary>
+        /// <param name="isFix">Feiertag ist fix ? </param>
+        /// <param name="datum">Datum des Feiertages</param>
+        /// <param name="name">Name des Feiertages</param>
+        public Feiertag(Boolean isFix, DateTime datum, String name)
+            : this(isFix, datum, name, new List<Bundeslaender> { Tools.Bundeslaender.Unknown })
+        {
+        }
+
+        /// <summary>
+        /// Konstruktor für Feiertage eines Bundeslandes
+        /// </summary>
+        /// <param name="isFix">Feiertag ist fix ? </param>
+        /// <param name="datum">Datum des Feiertages</param>
+        /// <param name="name">Name des Feiertages</param>
+        /// <param name="bLand">Bundesland des Feiertages</param>
+        public Feiertag(Boolean isFix, DateTime datum, String name, Bundeslaender bLand)
+            : this(isFix, datum, name, new List<Bundeslaender> { bLand })
+        {
+        }
+
+        /// <summary>
         /// Konstruktor für Feiertagobjekte
         /// </summary>
         /// <param name="isFix">Feiertag ist fix ? </param>

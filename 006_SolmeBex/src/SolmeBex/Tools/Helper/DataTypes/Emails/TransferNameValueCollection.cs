@@ -28,6 +28,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Emails
                 }
             }
         }
+        [System.Xml.Serialization.XmlIgnore]
         public NameValueCollection NameValueCollection 
         {
             get
