@@ -49,6 +49,13 @@ namespace SolmeBex.CoolStorage.Versionierung
         /// Die Speichergröße ist 1 Byte, bis 255 Zeichen von Strings in fester Länge ohne Nulloption
         /// </remarks>
         Char,
+        /// <summary>
+        /// Ein Unicode Zeichen.
+        /// </summary>
+        /// <remarks>
+        /// Unicode Strings in fester Länge
+        /// </remarks>
+        NChar,
 
 
         /// <summary>

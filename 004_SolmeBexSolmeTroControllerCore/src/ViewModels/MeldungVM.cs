@@ -12,7 +12,13 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
         Warnung,
         KeineVerbindung,
         Aktualisierung,
-        Einrichtung
+        Einrichtung,
+        None,
+        Feuer,
+        Gefahr,
+        Medizin,
+        Information,
+        DWD
     }
 
     /// <summary>

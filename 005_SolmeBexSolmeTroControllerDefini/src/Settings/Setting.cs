@@ -1,6 +1,7 @@
 using SolmeBex.CoolStorage;
 using SolmeBex.CoolStorage.Versionierung;
 using SolmeBex.SolmeTro.Controller.Core.Definitions;
+using ICSObject = SolmeBex.SolmeTro.Controller.Core.Definitions.ICSObject;
 
 namespace SolmeBex.SolmeTro.Controller.Definitions.Settings
 {
@@ -77,9 +78,9 @@ namespace SolmeBex.SolmeTro.Controller.Definitions.Settings
         /// </summary>
         protected static void CheckVersion(CSVersionNumber versionierung)
         {
-            var v1 = versionierung.AddVersion().CreateTable(out _);
-            v1.Spalten.Add(nameof(Key), CSVersionDataType.STRING50, false, true);
-            v1.Spalten.Add(nameof(Value), CSVersionDataType.STRING250);
+            versionierung.AddVersion().CreateTable(out var v1);
+            v1.Spalten.Add(nameof(Key), CSVersionDataType.NVarchar, nullable: false, length: 50, primarykey: true);
+            v1.Spalten.Add(nameof(Value), CSVersionDataType.NVarchar, 250);
         }
         #endregion
 

@@ -1,0 +1,43 @@
+using SolmeBex.SolmeTro.Controller.Core.ViewModels;
+using System.Collections.Generic;
+using Xunit;
+
+namespace SolmeBex.Tests.Controller
+{
+    public class ControllerMeldungTests
+    {
+        [Fact]
+        public void ButtonsColourAndImageFollowTheOptions()
+        {
+            // The model's getters never touch navigation, so none is given.
+            MeldungVM vm = new MeldungVM(null) { Options = MeldungDialogOptions.Fehler | MeldungDialogOptions.Wiederholen | MeldungDialogOptions.Ok };
+            Assert.True(vm.HasFehler && vm.CanOk && vm.CanWiederholen);
+            Assert.False(vm.CanNein || vm.CanAbbrechen);
+            Assert.Equal("#FC1238", vm.BackgroundColor);
+            Assert.Equal(MeldungBilder.Warnung, vm.Bild);
+
+            vm.Options = MeldungDialogOptions.Nein | MeldungDialogOptions.Abbrechen;
+            Assert.True(vm.CanNein && vm.CanAbbrechen);
+            Assert.False(vm.HasFehler || vm.CanOk || vm.CanWiederholen);
+            Assert.Equal("#0CC13B", vm.BackgroundColor);
+            Assert.Equal(MeldungBilder.Erfolg, vm.Bild);
+
+            vm.Options = 0;
+            Assert.True(vm.CanOk);
+            Assert.False(vm.CanNein || vm.CanAbbrechen || vm.CanWiederholen || vm.HasFehler);
+        }
+
+        [Fact]
+        public void ExplicitColourAndImageWinAndOptionsNotifyDerivedState()
+        {
+            MeldungVM vm = new MeldungVM(null) { Options = MeldungDialogOptions.Fehler, BackgroundColor = "#000000", Bild = MeldungBilder.Feuer };
+            Assert.Equal("#000000", vm.BackgroundColor);
+            Assert.Equal(MeldungBilder.Feuer, vm.Bild);
+
+            List<string> changed = new List<string>();
+            vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            vm.Options = MeldungDialogOptions.Ok;
+            Assert.Subset(new HashSet<string>(changed), new HashSet<string> { "Options", "BackgroundColor", "CanOk", "CanNein", "CanAbbrechen", "CanWiederholen" });
+        }
+    }
+}
