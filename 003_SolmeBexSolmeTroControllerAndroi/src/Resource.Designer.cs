@@ -266,6 +266,32 @@ namespace SolmeBex.SolmeTro.Controller.Android {
 		}
 		
 		[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+		public partial class Animation
+		{
+			
+			// aapt resource value: 0x7f0c0000
+			public const int SlideIn = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int SlideIn2 = 2131492865;
+			
+			// aapt resource value: 0x7f0c0002
+			public const int SlideOut = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public const int SlideOut2 = 2131492867;
+			
+			static Animation()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation()
+			{
+			}
+		}
+		
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 		public partial class Attribute
 		{
 			
@@ -871,6 +897,21 @@ namespace SolmeBex.SolmeTro.Controller.Android {
 			// aapt resource value: 0x7f05005b
 			public const int textview = 2131034203;
 			
+			// aapt resource value: 0x7f05005c
+			public const int DWD = 2131034204;
+			
+			// aapt resource value: 0x7f05005d
+			public const int Feuer = 2131034205;
+			
+			// aapt resource value: 0x7f05005e
+			public const int Gefahr = 2131034206;
+			
+			// aapt resource value: 0x7f05005f
+			public const int Information = 2131034207;
+			
+			// aapt resource value: 0x7f050060
+			public const int Medizine = 2131034208;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1175,6 +1216,9 @@ namespace SolmeBex.SolmeTro.Controller.Android {
 			
 			// aapt resource value: 0x7f060060
 			public const int webView = 2131099744;
+			
+			// aapt resource value: 0x7f060061
+			public const int root = 2131099745;
 			
 			static Id()
 			{

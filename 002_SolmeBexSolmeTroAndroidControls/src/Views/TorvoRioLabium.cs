@@ -169,23 +169,22 @@ namespace SolmeBex.SolmeTro.Android.Controls.Views
 					if ((buttonsLeft > 2 || currentColumn > 1) || ((currentColumn > 0) && buttonsLeft > 1))
 					{
 						left = (int)(currentColumn * BUTTON_WIDTH * density);
-						// Rows stack upward from the bottom; rows 0 and 1 both give one
-						// ButtonHeight, so the first two rows share the bottom slot.
-						top = (int)(currentBottom - Math.Max(currentRow * ButtonHeight, ButtonHeight));
+						// Rows stack upward from the bottom.
+						top = (int)(currentBottom - (currentRow + 1) * ButtonHeight);
 						right = (int)(currentColumn * BUTTON_WIDTH * density + BUTTON_WIDTH * density);
 						bottom = top + ButtonHeight;
 					}
 					else if (buttonsLeft > 1 || currentColumn > 0)
 					{
 						left = (int)(currentColumn * 50.0F * density);
-						top = (int)(currentBottom - Math.Max(currentRow * ButtonHeight, ButtonHeight));
+						top = (int)(currentBottom - (currentRow + 1) * ButtonHeight);
 						right = (int)(currentColumn * 50.0F * density + 50.0F * density);
 						bottom = top + ButtonHeight;
 					}
 					else
 					{
 						left = 0;
-						top = (int)(currentBottom - Math.Max(currentRow * ButtonHeight, ButtonHeight));
+						top = (int)(currentBottom - (currentRow + 1) * ButtonHeight);
 						right = r - l;
 						bottom = top + ButtonHeight;
 					}

@@ -21,7 +21,7 @@ namespace SolmeBex.SolmeTro.Controller.Android.Activities
         private global::Android.Widget.ImageButton _btnLogout;
         protected global::Android.Widget.ImageButton BtnLogout
         {
-            get { return _btnLogout ?? (_btnLogout = FindViewById<global::Android.Widget.ImageButton>(Resource.Id.BtnLogout)); }
+            get { return _btnLogout ?? (_btnLogout = FindViewById<global::Android.Widget.ImageButton>(Resource.Id.btnLogout)); }
         }
 
         private global::Android.Widget.TextView _txtTitel;
