@@ -284,21 +284,6 @@ namespace Android.Widget
         }
     }
 
-    public class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context)
-        {
-        }
-
-        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected override void OnLayout(bool changed, int l, int t, int r, int b)
-        {
-        }
-    }
-
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context)
@@ -310,17 +295,6 @@ namespace Android.Widget
         }
 
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
-        {
-        }
-    }
-
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
     }
