@@ -123,9 +123,9 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
 
         private void Close()
         {
-            // If the dialog is closed without a button, the result keeps its previous or default
-            // value.
+            // The choice answers this dialog only, so a dialog closed without a button answers 0.
             Task?.TrySetResult(_result);
+            _result = 0;
         }
     }
 }

@@ -1,11 +1,43 @@
+using GalaSoft.MvvmLight.Views;
 using SolmeBex.SolmeTro.Controller.Core.ViewModels;
 using System.Collections.Generic;
+using System.Threading;
 using Xunit;
 
 namespace SolmeBex.Tests.Controller
 {
     public class ControllerMeldungTests
     {
+        private class CountingNavigation : INavigationService
+        {
+            public int GoBacks;
+            public string CurrentPageKey => null;
+            public void GoBack() => GoBacks++;
+            public void NavigateTo(string pageKey) { }
+            public void NavigateTo(string pageKey, object parameter) { }
+        }
+
+        [Fact]
+        public void DialogClosedWithoutButtonDoesNotAnswerThePreviousOk()
+        {
+            // The dialog's answer reaches WebViewVM inline, as on the app's UI thread.
+            SynchronizationContext.SetSynchronizationContext(null);
+            CountingNavigation navigation = new CountingNavigation();
+            ViewModelLocator.TryRegister<INavigationService>(navigation);
+            WebViewVM webView = ViewModelLocator.GetInstance<WebViewVM>();
+            MeldungVM meldung = ViewModelLocator.GetInstance<MeldungVM>();
+
+            // Ok leaves the dialog, then logout leaves the web view.
+            webView.LogoutCommand.Execute(null);
+            meldung.OkCommand.Execute(null);
+            meldung.CloseCommand.Execute(null);
+            Assert.Equal(2, navigation.GoBacks);
+
+            webView.LogoutCommand.Execute(null);
+            meldung.CloseCommand.Execute(null);
+            Assert.Equal(2, navigation.GoBacks);
+        }
+
         [Fact]
         public void ButtonsColourAndImageFollowTheOptions()
         {
