@@ -73,6 +73,15 @@ namespace SolmeBex.Tests.Tools
         }
 
         [Fact]
+        public void SevenZip_UnknownSizeEndsAtEndMarker()
+        {
+            // Written by `xz --format=lzma`: the header's size is -1, the data ends with an end marker.
+            byte[] xz = Convert.FromBase64String("XQAAgAD//////////wAkGEmYbxARxwkr0vD79aqJz8T3X//5DqAA");
+            new SevenZipCompression().DecompressStream(new MemoryStream(xz), Datei("x.txt"), 35, xz.Length);
+            Assert.Equal("Hallo Welt, Hallo Welt, Hallo Welt!", File.ReadAllText(Datei("x.txt")));
+        }
+
+        [Fact]
         public void Tar_TwoFilesFromStreamAndDelegate_ListAndExtract()
         {
             byte[] a = Encoding.UTF8.GetBytes("hallo welt");

@@ -68,7 +68,8 @@ public static class SevenZipHelper
 		{
 			throw new CompressionException("Die Daten sind kein gültiges LZMA: " + ex.Message, ex);
 		}
-		if (fileStream.Length != outSize)
+		// A size of -1 is unknown: then the data ends at its end marker.
+		if (outSize != -1L && fileStream.Length != outSize)
 		{
 			throw new CompressionException("Die LZMA-Daten sind unvollständig");
 		}

@@ -30,6 +30,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Emails
             ContentDispositionSize = attachment.ContentDisposition.Size;
             ContentId = attachment.ContentId;
             ContentType = new TransferContentType(attachment.ContentType);
+            MediaType = attachment.ContentType.MediaType;
             Name = attachment.Name;
             // Wraps NameEncoding even when it is null; the wrapper then records IsNull so the null
             // survives the round trip.
@@ -38,8 +39,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Emails
             Content = attachment.ContentStream.ToBase64();
         }
         /// <summary>
-        /// Only the content, Name and MediaType are used to rebuild the attachment. The constructor
-        /// never sets MediaType, so a copied attachment gets it as null unless a caller assigns it.
+        /// Only the content, Name and MediaType are used to rebuild the attachment.
         /// </summary>
         public Attachment Attachment
         {

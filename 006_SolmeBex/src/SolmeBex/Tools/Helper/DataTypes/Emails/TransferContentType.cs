@@ -29,13 +29,13 @@ namespace SolmeBex.Tools.Helper.DataTypes.Emails
             get
             {
                 // Setting Boundary, CharSet and Name on the new object also writes into its
-                // Parameters, so adding the same keys again below can throw on a duplicate key.
+                // Parameters, so each saved parameter sets its key rather than adding it again.
                 ContentType contentType = new ContentType();
                 contentType.Boundary = Boundary;
                 contentType.CharSet = CharSet;
                 contentType.MediaType = MediaType;
                 contentType.Name = Name;
-                foreach (TransferNameValueItem parameter in Parameters) contentType.Parameters.Add(parameter.Key, parameter.Value);
+                foreach (TransferNameValueItem parameter in Parameters) contentType.Parameters[parameter.Key] = parameter.Value;
                 return contentType;
             }
         }
