@@ -10,11 +10,6 @@ namespace SolmeBex.CoolStorage
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property, Inherited = true)]
     public class MapToAttribute : Attribute
     {
-        /// <summary>Ordnet dem Tabellen- bzw. Spaltennamen zu.</summary>
-        /// <param name="name">Der Tabellen- bzw. Spaltenname.</param>
-        public MapToAttribute(string name) : this(name, null)
-        {
-        }
         /// <summary>Ordnet der Tabelle im angegebenen Datenbankkontext zu.</summary>
         /// <param name="name">Der Tabellenname.</param>
         /// <param name="context">Der Datenbankkontext aus CSConfig.SetDB.</param>

@@ -90,10 +90,8 @@ namespace SolmeBex.CoolStorage
             ClientGenerated = property.IsDefined(typeof(ClientGeneratedAttribute), true);
             NullValue = property.GetCustomAttribute<NullValueAttribute>(true);
 
-            if (typeof(CSList).IsAssignableFrom(FieldType))
-                Relation = new CSSchemaRelation(CSSchemaRelationType.OneToMany);
-            else if (typeof(CSObject).IsAssignableFrom(FieldType))
-                Relation = new CSSchemaRelation(CSSchemaRelationType.ManyToOne);
+            if (typeof(CSList).IsAssignableFrom(FieldType) || typeof(CSObject).IsAssignableFrom(FieldType))
+                Relation = new CSSchemaRelation();
         }
 
         #region Eigenschaften
@@ -140,11 +138,5 @@ namespace SolmeBex.CoolStorage
     /// </summary>
     internal class CSSchemaRelation
     {
-        internal CSSchemaRelation(CSSchemaRelationType relationType)
-        {
-            RelationType = relationType;
-        }
-
-        internal CSSchemaRelationType RelationType { get; private set; }
     }
 }

@@ -3,8 +3,8 @@
 //
 //   dotnet Portal.dll [port] user:password ...
 //
-// The port is the first argument when it is a number, else the environment variable PORTAL_PORT,
-// else 5080. It runs until it is stopped (Ctrl+C).
+// The port is the first argument when it is a number, else 5080. It runs until it is stopped
+// (Ctrl+C).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,7 +24,7 @@ namespace Portal
             IEnumerable<string> userArgs = args;
             if (args.Length > 0 && int.TryParse(args[0], out port))
                 userArgs = args.Skip(1);
-            else if (!int.TryParse(Environment.GetEnvironmentVariable("PORTAL_PORT"), out port))
+            else
                 port = 5080;
 
             // user:password; the password is everything after the first colon.

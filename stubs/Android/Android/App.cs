@@ -27,18 +27,9 @@ namespace Android.App
 
     public class Application : Context
     {
-        public Application()
-        {
-        }
-
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        /// <summary>
-        /// The running app's Application.
-        /// </summary>
-        public static Context Context => Device.Current?.Application;
 
         public virtual void OnCreate()
         {
@@ -63,8 +54,6 @@ namespace Android.App
         internal bool Finishing { get; private set; }
 
         internal View Content => _content;
-
-        public IWindowManager WindowManager => new Views.WindowManager();
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -121,15 +110,6 @@ namespace Android.App
                     return (T)view;
             }
             return null;
-        }
-
-        public void RunOnUiThread(Action action)
-        {
-            var device = Device.Current;
-            if (device == null || device.IsUiThread)
-                action();
-            else
-                device.Post(action);
         }
 
         /// <summary>

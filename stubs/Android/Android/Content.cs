@@ -23,8 +23,6 @@ namespace Android.Content
 
         public virtual AssetManager Assets => new AssetManager(Device.Current?.AppFolder);
 
-        public virtual Resources Resources => new Resources();
-
         /// <summary>
         /// The drawable (or mipmap) of that id from the Resources folder; a missing file is an error.
         /// </summary>
@@ -80,16 +78,6 @@ namespace Android.Content.Res
 {
     public class Resources : Java.Lang.Object
     {
-        public DisplayMetrics DisplayMetrics
-        {
-            get
-            {
-                var metrics = new DisplayMetrics();
-                Views.Display.Fill(metrics);
-                return metrics;
-            }
-        }
-
         public class NotFoundException : Exception
         {
             public NotFoundException(string message) : base(message)

@@ -8,10 +8,6 @@ namespace Android.Graphics
 {
     public struct Color
     {
-        public Color(int r, int g, int b) : this(r, g, b, 255)
-        {
-        }
-
         public Color(int r, int g, int b, int a)
         {
             R = (byte)r;

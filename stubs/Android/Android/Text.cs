@@ -7,21 +7,12 @@ namespace Android.Text
 {
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
+        public TextChangedEventArgs(IEnumerable<char> text)
         {
             Text = text;
-            Start = start;
-            BeforeCount = before;
-            AfterCount = after;
         }
 
         public IEnumerable<char> Text { get; }
-
-        public int Start { get; }
-
-        public int BeforeCount { get; }
-
-        public int AfterCount { get; }
     }
 }
 

@@ -275,21 +275,17 @@ namespace Android.Views
     }
 
     /// <summary>
-    /// The stand-in's one display: 1080 x 1920 pixels at density 2.
+    /// The stand-in's one display: 1920 pixels high at density 2.
     /// </summary>
     public class Display : Java.Lang.Object
     {
-        internal const int WidthPixels = 1080;
         internal const int HeightPixels = 1920;
         internal const float Density = 2f;
 
-        public void GetMetrics(DisplayMetrics outMetrics) => Fill(outMetrics);
-
-        internal static void Fill(DisplayMetrics metrics)
+        public void GetMetrics(DisplayMetrics outMetrics)
         {
-            metrics.WidthPixels = WidthPixels;
-            metrics.HeightPixels = HeightPixels;
-            metrics.Density = Density;
+            outMetrics.HeightPixels = HeightPixels;
+            outMetrics.Density = Density;
         }
     }
 }

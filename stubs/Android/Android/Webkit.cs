@@ -8,10 +8,6 @@ namespace Android.Webkit
 {
     public class WebView : View
     {
-        public WebView(Context context) : base(context)
-        {
-        }
-
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

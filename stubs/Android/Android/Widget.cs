@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Runtime;
 using Android.Text;
 using Android.Util;
 using Android.Views;
@@ -23,10 +22,6 @@ namespace Android.Widget
         {
         }
 
-        protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         /// <summary>
         /// Raises TextChanged when the text changes.
         /// </summary>
@@ -38,7 +33,7 @@ namespace Android.Widget
                 var old = _text;
                 _text = value ?? "";
                 if (old != _text)
-                    TextChanged?.Invoke(this, new TextChangedEventArgs(_text, 0, old.Length, _text.Length));
+                    TextChanged?.Invoke(this, new TextChangedEventArgs(_text));
             }
         }
 
@@ -49,10 +44,6 @@ namespace Android.Widget
 
     public class EditText : TextView
     {
-        public EditText(Context context) : base(context)
-        {
-        }
-
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -72,10 +63,6 @@ namespace Android.Widget
     public abstract class CompoundButton : Button
     {
         private bool _checked;
-
-        public CompoundButton(Context context) : base(context)
-        {
-        }
 
         public CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -122,10 +109,6 @@ namespace Android.Widget
 
     public class CheckBox : CompoundButton
     {
-        public CheckBox(Context context) : base(context)
-        {
-        }
-
         public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -133,10 +116,6 @@ namespace Android.Widget
 
     public class ImageView : View
     {
-        public ImageView(Context context) : base(context)
-        {
-        }
-
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -151,10 +130,6 @@ namespace Android.Widget
 
     public class ImageButton : ImageView
     {
-        public ImageButton(Context context) : base(context)
-        {
-        }
-
         public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -185,18 +160,12 @@ namespace Android.Widget
 
         public int Count => _objects.Count;
 
-        public T GetItem(int position) => _objects[position];
-
         string IItemTexts.GetItemText(int position) => _objects[position]?.ToString() ?? "";
     }
 
     public abstract class AdapterView : ViewGroup
     {
         public const int InvalidPosition = -1;
-
-        public AdapterView(Context context) : base(context)
-        {
-        }
 
         public AdapterView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -208,31 +177,18 @@ namespace Android.Widget
 
         public class ItemSelectedEventArgs : EventArgs
         {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
+            public ItemSelectedEventArgs(int position)
             {
-                Parent = parent;
-                View = view;
                 Position = position;
-                Id = id;
             }
 
-            public AdapterView Parent { get; }
-
-            public View View { get; }
-
             public int Position { get; }
-
-            public long Id { get; }
         }
     }
 
     public class Spinner : AdapterView
     {
         private ISpinnerAdapter _adapter;
-
-        public Spinner(Context context) : base(context)
-        {
-        }
 
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -261,7 +217,7 @@ namespace Android.Widget
             if (_adapter == null || position < 0 || position >= _adapter.Count || position == SelectedItemPosition)
                 return;
             SelectedItemPosition = position;
-            ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, null, position, position));
+            ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position));
         }
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
@@ -276,21 +232,6 @@ namespace Android.Widget
         }
 
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected override void OnLayout(bool changed, int l, int t, int r, int b)
-        {
-        }
-    }
-
-    public class FrameLayout : ViewGroup
-    {
-        public FrameLayout(Context context) : base(context)
-        {
-        }
-
-        public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
 

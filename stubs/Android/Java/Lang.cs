@@ -26,10 +26,6 @@ namespace Java.Lang
 
     public interface ICharSequence : IEnumerable<char>
     {
-        char CharAt(int index);
-
-        int Length();
-
         ICharSequence SubSequenceFormatted(int start, int end);
     }
 
@@ -44,10 +40,6 @@ namespace Java.Lang
         {
             _value = value ?? throw new ArgumentNullException(nameof(value));
         }
-
-        public char CharAt(int index) => _value[index];
-
-        public int Length() => _value.Length;
 
         public ICharSequence SubSequenceFormatted(int start, int end) => new String(_value.Substring(start, end - start));
 

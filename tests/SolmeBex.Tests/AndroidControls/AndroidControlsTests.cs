@@ -41,7 +41,7 @@ namespace SolmeBex.Tests.AndroidControls
         public void TorvoRioLabium_LaysOutRowsFromTheBottom_AndSnapsDraggedHeightToRows()
         {
             var context = new Activity();
-            var root = new FrameLayout(context);
+            var root = new LinearLayout(context);
             var labium = new InflatedLabium(context);
             var buttons = Enumerable.Range(0, 6).Select(i => new Button(context)).ToArray();
             buttons[2].Visibility = ViewStates.Gone;

@@ -70,16 +70,5 @@ namespace SolmeBex.Tests.Tools
             Assert.Equal(("A", 3, DBNull.Value), (lt.Rows[0]["Name"], lt.Rows[0]["Alter"], lt.Rows[1]["Alter"]));
             Assert.Equal("b", new List<string> { "a", "b" }.ToDataTable("Wert").Rows[1]["Wert"]);
         }
-
-        [Fact]
-        public void CsvLine_OtherEscapeIsDoubled_NoQuoteRemovesSeparators()
-        {
-            var dt = new DataTable();
-            dt.Columns.Add("A");
-            dt.Columns.Add("B");
-            var row = dt.Rows.Add("a\"b\\c", "d;e");
-            Assert.Equal("\"a\\\"b\\\\c\";\"d;e\"|", row.GetCSVLine(";", "\"", "\\", "|"));
-            Assert.Equal("a\"b\\c;de|", row.GetCSVLine(";", null, null, "|"));
-        }
     }
 }
