@@ -1,12 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace SolmeBex.SolmeTro.Controller.Core.Helper
 {
     public static class LoginHelper
     {
+        private const string UngueltigeAntwort = "Das Portal hat ungültig geantwortet.";
+
         /// <summary>
         /// Builds the CheckLogin request asking the portal for the mobile link hash, serialised
         /// without indentation.
@@ -42,11 +45,19 @@ namespace SolmeBex.SolmeTro.Controller.Core.Helper
 
         public static string GetPasswordHash(string response)
         {
-            XElement responseElement = XDocument.Parse(response).Descendants("Response").FirstOrDefault();
-            // An attribute that is not a number parses to 0 and counts as no error.
-            int.TryParse(responseElement.Attribute("StatusCode").Value, out int statusCode);
-            int.TryParse(responseElement.Attribute("ErrorCode").Value, out int errorCode);
-            string errorMessage = responseElement.Attribute("ErrorMessage").Value;
+            XElement responseElement;
+            try
+            {
+                responseElement = XDocument.Parse(response).Descendants("Response").FirstOrDefault();
+            }
+            catch (XmlException)
+            {
+                throw new LoginException(UngueltigeAntwort);
+            }
+            // An attribute that is missing or not a number parses to 0 and counts as no error.
+            int.TryParse(responseElement?.Attribute("StatusCode")?.Value, out int statusCode);
+            int.TryParse(responseElement?.Attribute("ErrorCode")?.Value, out int errorCode);
+            string errorMessage = responseElement?.Attribute("ErrorMessage")?.Value;
 
             // Only ErrorCode decides failure; StatusCode is read but not checked.
             if (errorCode != 0)
@@ -54,8 +65,9 @@ namespace SolmeBex.SolmeTro.Controller.Core.Helper
                 throw new LoginException(errorMessage);
             }
 
-            // The hash is read from the Valid child of the first Response element.
-            return responseElement.Element("Valid").Attribute("MobiLinkHash").Value;
+            // The hash is read from the Valid child of the first Response element; a response
+            // without one is refused like a failed sign-in.
+            return responseElement?.Element("Valid")?.Attribute("MobiLinkHash")?.Value ?? throw new LoginException(UngueltigeAntwort);
         }
     }
 }

@@ -201,6 +201,12 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
                 hashSetting.Value = hash;
                 hashSetting.Save();
             }
+            else
+            {
+                // Opting out drops a hash stored by an earlier sign-in.
+                hashSetting.Value = null;
+                hashSetting.Save();
+            }
 
             ISetting settingPortalIndex = _settingService.ReadSetting(SettingKeys.PortalIndex);
             settingPortalIndex.Value = PortalSelectedIndex.ToString();
@@ -221,7 +227,7 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
 
             // The link is built from the user name and hash, e.g. user "abc" with hash "h1" on the
             // first portal gives the portal root plus /mobi/abc/h1/.
-            Uri uri = new Uri(portalUri, $"/mobi/{Username}/{hash}/");
+            Uri uri = new Uri(portalUri, $"/mobi/{Uri.EscapeDataString(Username)}/{hash}/");
 
             WebViewVM webViewVM = ViewModelLocator.GetInstance<WebViewVM>();
             webViewVM.URL = uri.ToString();

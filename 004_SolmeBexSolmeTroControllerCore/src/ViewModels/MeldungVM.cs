@@ -99,6 +99,7 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
 
                 // These getters derive from Options, so bindings must be told they changed too.
                 RaisePropertyChanged(() => BackgroundColor);
+                RaisePropertyChanged(() => Bild);
 
                 RaisePropertyChanged(() => CanAbbrechen);
                 RaisePropertyChanged(() => CanWiederholen);
@@ -114,11 +115,11 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
 
         private void Finish(MeldungDialogOptions result)
         {
-            // Finish only leaves the dialog and records the choice; the awaiting task completes
-            // later in Close.
-            _navigationService.GoBack();
-
+            // Finish records the choice, then leaves the dialog; the awaiting task completes in
+            // Close, which leaving the dialog may run at once.
             _result = result;
+
+            _navigationService.GoBack();
         }
 
         private void Close()

@@ -84,9 +84,12 @@ namespace SolmeBex.Tests.App
             app.Send("wait LoginActivity");
             Assert.Contains("text=\"anna\"", app.Show("editBenutzer"));
             Assert.Contains(" checked", app.Show("chkSavePasswort"));
-            app.Send("click btnLogin", "wait WebViewActivity");
+            // Unticked, the stored hash signs in once more and is then dropped.
+            app.Send("tick chkSavePasswort", "click btnLogin", "wait WebViewActivity");
             app.Expect("now WebViewActivity");
             Assert.Contains(url, app.Show("webView"));
+            Assert.Equal(0, app.Quit());
+            Assert.Equal(0L, Scalar($"SELECT COUNT(*) FROM Settings WHERE Value = '{url.Split('/')[^2]}'"));
         }
 
         [Fact]

@@ -31,5 +31,14 @@ namespace SolmeBex.Tests.Controller
             Assert.Equal("h1", LoginHelper.GetPasswordHash(Response("x")));
             Assert.Throws<LoginException>(() => LoginHelper.GetPasswordHash(Response("-1")));
         }
+
+        [Theory]
+        [InlineData("<SolmeTroResponse><Response")]
+        [InlineData("<SolmeTroResponse />")]
+        [InlineData("<SolmeTroResponse><Response><Valid /></Response></SolmeTroResponse>")]
+        public void AResponseWithoutHashFailsAsLoginException(string response)
+        {
+            Assert.Throws<LoginException>(() => LoginHelper.GetPasswordHash(response));
+        }
     }
 }

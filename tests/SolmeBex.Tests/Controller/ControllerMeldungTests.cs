@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight.Views;
 using SolmeBex.SolmeTro.Controller.Core.ViewModels;
 using System.Collections.Generic;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace SolmeBex.Tests.Controller
@@ -11,8 +12,9 @@ namespace SolmeBex.Tests.Controller
         private class CountingNavigation : INavigationService
         {
             public int GoBacks;
+            public System.Action Leaving;
             public string CurrentPageKey => null;
-            public void GoBack() => GoBacks++;
+            public void GoBack() { GoBacks++; Leaving?.Invoke(); }
             public void NavigateTo(string pageKey) { }
             public void NavigateTo(string pageKey, object parameter) { }
         }
@@ -36,6 +38,16 @@ namespace SolmeBex.Tests.Controller
             webView.LogoutCommand.Execute(null);
             meldung.CloseCommand.Execute(null);
             Assert.Equal(2, navigation.GoBacks);
+        }
+
+        [Fact]
+        public void ButtonAnswersEvenWhenLeavingClosesTheDialogAtOnce()
+        {
+            MeldungVM meldung = null;
+            CountingNavigation navigation = new CountingNavigation { Leaving = () => meldung.CloseCommand.Execute(null) };
+            meldung = new MeldungVM(navigation) { Task = new TaskCompletionSource<MeldungDialogOptions>() };
+            meldung.NeinCommand.Execute(null);
+            Assert.Equal(MeldungDialogOptions.Nein, meldung.Task.Task.Result);
         }
 
         [Fact]
