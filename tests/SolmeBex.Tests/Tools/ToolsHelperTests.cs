@@ -56,10 +56,37 @@ namespace SolmeBex.Tests.Tools
         {
             var cmp = new CompareObject<Familie>();
             Assert.True(cmp.Compare(Neu("x", 5), Neu("x", 7), null, null, 1, 0).IsEqual);
+            Assert.False(cmp.Compare(Neu("x", 5), Neu("x", 7), null, null, 0, 0).IsEqual);
             var b = Neu("x", 5);
             b.Kinder.RemoveAt(1);
             var r = cmp.Compare(Neu("x", 5), b, null, null, 10, 0);
             Assert.Equal(("this.Kinder.Count", 1), (r.Property, r.Compare));
+        }
+
+        public class Gemischt
+        {
+            public string Wert { get; set; }
+            public string NurSchreiben { set { } }
+            public string PrivatLesen { private get; set; }
+            public string this[int i] => Wert;
+        }
+
+        [Fact]
+        public void CompareObject_SkipsUnreadableAndIndexedProperties_TablesDifferInRowsAndColumns()
+        {
+            Assert.Equal("this.Wert", new CompareObject<Gemischt>().Compare(new Gemischt { Wert = "a" }, new Gemischt { Wert = "b" }, null, null, 10, 0).Property);
+
+            var a = new System.Data.DataTable();
+            a.Columns.Add("Name");
+            a.Rows.Add("x");
+            var b = a.Clone();
+            var cmp = new CompareObject<System.Data.DataTable>();
+            var r = cmp.Compare(a, b, null, null, 10, 0);
+            Assert.Equal(("this.DataTable.Count", 1), (r.Property, r.Compare));
+            Assert.Equal(-1, cmp.Compare(b, a, null, null, 10, 0).Compare);
+            b.Columns.Add("Anderer");
+            b.Rows.Add(null, "x");
+            Assert.Equal("this.DataTableRow 0 / Col Name", cmp.Compare(a, b, null, null, 10, 0).Property);
         }
 
         [Fact]
@@ -109,6 +136,8 @@ namespace SolmeBex.Tests.Tools
             Assert.True(flags.Has(DifferenzChecks.Dateigroesse) && !flags.Has(DifferenzChecks.LetzteAenderung));
             Assert.Equal(DifferenzChecks.MD5, flags.Remove(DifferenzChecks.Dateigroesse));
             Assert.Equal("Bayern", Bundeslaender.Bayern.ToDictionary()[2]);
+            Assert.True(DifferenzChecks.Keine.IsDefined() && flags.IsDefined());
+            Assert.False(((DifferenzChecks)16).IsDefined());
 
             Assert.Equal(5, Guid.Empty.Add(5).ToInt32());
             var inner = new InvalidOperationException("innen");
@@ -122,6 +151,7 @@ namespace SolmeBex.Tests.Tools
             Assert.Equal("a=1&b=x+%26+y", new NameValueCollection { { "a", "1" }, { "b", "x & y" } }.ToQueryString());
 
             Assert.Equal("hallo\n", ProcessHelper.StartProcess("/bin/sh", "-c \"echo hallo\""));
+            Assert.Equal(200000, ProcessHelper.StartProcess("/bin/sh", "-c \"head -c 200000 /dev/zero >&2; head -c 200000 /dev/zero\"").Length);
             var ex = Assert.Throws<Exception>(() => ProcessHelper.StartProcess("/bin/sh", "-c \"echo kaputt >&2; exit 3\""));
             Assert.StartsWith("kaputt", (string)ex.Data["Error"]);
             Assert.EndsWith("Exit Code 3", (string)ex.Data["Error"]);

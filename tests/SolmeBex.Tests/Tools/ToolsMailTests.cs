@@ -19,7 +19,8 @@ namespace SolmeBex.Tests.Tools
             {
                 var m = new MailMessage("von@example.org", "an@example.org", "Betreff Test", "Hallo Body");
                 m.CC.Add(new MailAddress("cc@example.org", "Carla"));
-                m.Attachments.Add(new Attachment(new MemoryStream(Encoding.UTF8.GetBytes("Anhang-Inhalt")), "anhang.csv", "text/csv"));
+                m.Attachments.Add(new Attachment(new MemoryStream(Encoding.UTF8.GetBytes("Anhang-Inhalt")), "anhang.csv", "text/csv") { ContentId = "anhang1", TransferEncoding = System.Net.Mime.TransferEncoding.QuotedPrintable });
+                m.Attachments[0].ContentDisposition.Inline = true;
                 m.AlternateViews.Add(AlternateView.CreateAlternateViewFromString("<b>Hallo</b>", null, "text/html"));
                 m.AlternateViews[0].LinkedResources.Add(new LinkedResource(new MemoryStream(new byte[] { 1, 2, 3 }), "image/png; name=logo.png"));
 
@@ -30,6 +31,7 @@ namespace SolmeBex.Tests.Tools
                 Assert.Equal(("cc@example.org", "Carla"), (l.CC[0].Address, l.CC[0].DisplayName));
                 Assert.Equal(("anhang.csv", "text/csv"), (l.Attachments[0].Name, l.Attachments[0].ContentType.MediaType));
                 Assert.Equal("Anhang-Inhalt", Lesen(l.Attachments[0].ContentStream));
+                Assert.Equal(("anhang1", System.Net.Mime.TransferEncoding.QuotedPrintable, true), (l.Attachments[0].ContentId, l.Attachments[0].TransferEncoding, l.Attachments[0].ContentDisposition.Inline));
                 Assert.Equal("text/html", l.AlternateViews[0].ContentType.MediaType);
                 Assert.Equal("<b>Hallo</b>", Lesen(l.AlternateViews[0].ContentStream));
                 Assert.Equal(("image/png", "logo.png"), (l.AlternateViews[0].LinkedResources[0].ContentType.MediaType, l.AlternateViews[0].LinkedResources[0].ContentType.Name));
@@ -39,7 +41,7 @@ namespace SolmeBex.Tests.Tools
                 string text = File.ReadAllText(eml);
                 Assert.Contains("Subject: Betreff Test", text);
                 Assert.Contains("anhang.csv", text);
-                Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("Anhang-Inhalt")), text);
+                Assert.Contains("Content-Transfer-Encoding: quoted-printable\r\nContent-Disposition: inline\r\nContent-ID: <anhang1>\r\n\r\nAnhang-Inhalt\r\n", text);
             }
             finally
             {

@@ -52,6 +52,13 @@ namespace SolmeBex.Tests.Tools
             Assert.Equal("", dt.Rows[1]["a;b"]);
             dt.RemoveDoppelteZeilen("Name");
             Assert.Equal(2, dt.Rows.Count);
+            var paare = new DataTable();
+            paare.Columns.Add("A");
+            paare.Columns.Add("B");
+            paare.Rows.Add("a_b", "c");
+            paare.Rows.Add("a", "b_c");
+            paare.RemoveDoppelteZeilen("A", "B");
+            Assert.Equal(2, paare.Rows.Count);
             var target = new DataTable();
             target.Columns.Add("Name");
             target.Columns.Add("Neu");

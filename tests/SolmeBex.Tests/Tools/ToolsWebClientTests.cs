@@ -31,7 +31,7 @@ namespace SolmeBex.Tests.Tools
                     var ctx = await listener.GetContextAsync();
                     string body = new StreamReader(ctx.Request.InputStream, Encoding.Latin1).ReadToEnd();
                     // Echo: method, path and body; /download pads the answer to several buffers.
-                    string antwort = ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + body
+                    string antwort = ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + body + ctx.Request.Headers["X-Probe"]
                         + (ctx.Request.Url.AbsolutePath == "/download" ? new string('x', 5000) : "");
                     byte[] bytes = Encoding.UTF8.GetBytes(antwort);
                     ctx.Response.ContentLength64 = bytes.Length;
@@ -67,6 +67,7 @@ namespace SolmeBex.Tests.Tools
 
                 Assert.Equal("POST /post x=ä", TorvoRioWebClient.PostToUrl("x=ä", url + "post", "u", "p"));
                 Assert.Equal("GET /seite ", TorvoRioWebClient.Retrieve(url + "seite"));
+                Assert.Equal("GET /seite 42", TorvoRioWebClient.Retrieve(new Uri(url + "seite"), Encoding.UTF8, new Dictionary<string, string> { { "X-Probe", "42" } }));
             }
             finally
             {

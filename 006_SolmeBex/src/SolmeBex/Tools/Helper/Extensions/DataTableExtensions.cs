@@ -307,9 +307,9 @@ namespace SolmeBex.Tools.Helper.Extensions
 
 					s = s.ToLowerInvariant();
 
-					// Keys are joined with "_" without escaping, so values a_b + c and a + b_c
-					// both give "_a_b_c" and count as duplicates.
-					uniqueKey = uniqueKey + "_" + s;
+					// Each value goes in with its length, so values a_b + c and a + b_c give
+					// different keys.
+					uniqueKey = uniqueKey + "_" + s.Length + "_" + s;
 				}
 
 				// The first occurrence is kept and every later match is removed from the
@@ -420,7 +420,7 @@ namespace SolmeBex.Tools.Helper.Extensions
 
 					s = s.ToLowerInvariant();
 
-					uniqueKey = uniqueKey + "_" + s;
+					uniqueKey = uniqueKey + "_" + s.Length + "_" + s;
 				}
 
 				DataRow originalRow;

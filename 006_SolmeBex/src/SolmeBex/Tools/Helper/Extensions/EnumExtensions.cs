@@ -30,11 +30,11 @@ namespace SolmeBex.Tools.Helper.Extensions
 
 			foreach (var e in Enum.GetValues(type))
 			{
-				// The unboxing cast throws for enums whose underlying type is not int; aliases
-				// with the same value make Add throw on the duplicate key.
-				int key = (int)e;
+				// Converted, not unboxed, so enums of any underlying type work; aliases share
+				// one value and name.
+				int key = Convert.ToInt32(e);
 				string name = e.ToString();
-				d.Add(key, name);
+				d[key] = name;
 			}
 			return d;
 		}
@@ -51,9 +51,8 @@ namespace SolmeBex.Tools.Helper.Extensions
 
 			foreach (Enum e in Enum.GetValues(value.GetType()))
 			{
-				// A zero member matches every value, so an enum with a None = 0 member makes this
-				// always true.
-				if (value.HasFlag(e))
+				// A zero member is contained in every value, so it only counts for the value zero.
+				if (value.HasFlag(e) && (e.Equals(value) || !e.Equals(Enum.ToObject(e.GetType(), 0))))
 					return true;
 			}
 			return false;

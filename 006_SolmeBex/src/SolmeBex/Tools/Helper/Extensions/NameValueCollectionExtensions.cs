@@ -13,9 +13,8 @@ namespace SolmeBex.Tools.Helper.Extensions
 
 			foreach (string e in nvc)
 			{
-				// Only values are URL-encoded; keys go in as they are, and a null key is written
-				// as an empty name.
-				values.Add(e + "=" + HttpUtility.UrlEncode(nvc[e]));
+				// Keys and values are URL-encoded; a null key is written as an empty name.
+				values.Add(HttpUtility.UrlEncode(e) + "=" + HttpUtility.UrlEncode(nvc[e]));
 			}
 
 			string urlData = String.Join("&", values.ToArray());

@@ -512,6 +512,9 @@ namespace SolmeBex.Tools.Helper.Tools
             using (TorvoRioWebClient client = new TorvoRioWebClient())
             {
                 string src;
+                if (header != null)
+                    foreach (KeyValuePair<string, string> h in header)
+                        client.Headers[h.Key] = h.Value;
                 using (Stream data = client.OpenRead(uri))
                 {
                     using (StreamReader reader = new StreamReader(data, enc))

@@ -39,13 +39,18 @@ namespace SolmeBex.Tools.Helper.DataTypes.Emails
             Content = attachment.ContentStream.ToBase64();
         }
         /// <summary>
-        /// Only the content, Name and MediaType are used to rebuild the attachment.
+        /// Rebuilds the attachment from the content, Name and MediaType, with its content id,
+        /// transfer encoding and disposition.
         /// </summary>
         public Attachment Attachment
         {
             get
             {
                 Attachment attach = new Attachment(Content.ToStream(), Name, MediaType);
+                attach.ContentId = ContentId;
+                attach.TransferEncoding = TransferEncoding;
+                attach.ContentDisposition.DispositionType = ContentDispositionDispositionType;
+                foreach (TransferNameValueItem param in Parameters) attach.ContentDisposition.Parameters[param.Key] = param.Value;
                 return attach;
             }
         }

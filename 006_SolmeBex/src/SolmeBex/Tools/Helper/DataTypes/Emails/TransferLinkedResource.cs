@@ -19,8 +19,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Emails
         {
             ContentId = resource.ContentId;
             if (resource.ContentLink != null) ContentLink = resource.ContentLink.ToString();
-            // TransferEncoding is not copied from the resource, so rebuilding uses whatever value
-            // that property holds, by default the enum's zero value.
+            TransferEncoding = resource.TransferEncoding;
             ContentStream = resource.ContentStream.ToBase64();
             ContentType = new TransferContentType(resource.ContentType);
         }

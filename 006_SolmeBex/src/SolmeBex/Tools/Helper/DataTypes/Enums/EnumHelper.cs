@@ -47,9 +47,8 @@ namespace SolmeBex.Tools.Helper.DataTypes.Enums
             Dictionary<Int32, String> dictionary = new Dictionary<Int32, String>();
             foreach(Object enumValue in Enum.GetValues(enumType))
             {
-                // The unboxing cast only succeeds when the enum's underlying type is Int32; an
-                // enum based on byte or long throws InvalidCastException here.
-                Int32 enumKey = (Int32)enumValue;
+                // Converted, not unboxed, so enums based on byte, short or long work too.
+                Int32 enumKey = Convert.ToInt32(enumValue);
                 String enumValueString = enumValue.ToString();
                 if (useResourceFile)
                 {
@@ -59,9 +58,8 @@ namespace SolmeBex.Tools.Helper.DataTypes.Enums
                     if (ret != null)
                         enumValueString = ret.ToString();
                 }
-                // Add throws ArgumentException if two members share a number, for example when one
-                // member is an alias of another.
-                dictionary.Add(enumKey, enumValueString);
+                // Members that share a number, such as an alias, give one entry.
+                dictionary[enumKey] = enumValueString;
             }
             return dictionary;
         }
@@ -83,7 +81,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Enums
                 object ret = null;
                 if (ret != null)
                     enumValueString = ret.ToString();
-                dictionary.Add(enumKey, enumValueString);
+                dictionary[enumKey] = enumValueString;
             }
             return dictionary;
         }

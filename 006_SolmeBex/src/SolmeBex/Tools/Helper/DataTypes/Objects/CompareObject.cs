@@ -11,10 +11,9 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
     public class CompareObject
     {
         /// <summary>
-        /// This global default depth applies whenever a caller passes maxLevel 0. With its initial
-        /// value of 0, every comparison stops at once and reports equal.
+        /// This global default depth applies whenever a caller passes maxLevel 0.
         /// </summary>
-        public static int MaxLevel = 0;
+        public static int MaxLevel = 10;
 
         public CompareObject()
         { }
@@ -71,7 +70,8 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
                 classPath = "this";
 
             var type = typeof(T);
-            var properties = type.GetProperties().Where(p => !p.GetGetMethod().IsStatic).ToArray();
+            // Only readable instance properties without index parameters can be read below.
+            var properties = type.GetProperties().Where(p => p.GetGetMethod()?.IsStatic == false && p.GetIndexParameters().Length == 0).ToArray();
             var fields = type.GetFields().Where(d => !d.IsStatic).ToArray();
 
             int comp = 0;
@@ -127,7 +127,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
                 result.Compare = comp;
                 result.X = c1;
                 result.Y = c2;
-                result.Property = classPath + ".int";
+                result.Property = classPath + ".decimal";
                 return result;
             }
             else if (type == typeof(bool))
@@ -162,22 +162,33 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
                 var c2 = (System.Data.DataTable) (object) y;
                 string colName = string.Empty;
 
-                // Only rows and columns of the first table are walked; c2 must have at least as
-                // many rows and the same column names. The last mismatch found is the one
-                // reported.
+                // Tables with a different row count are unequal, like lists of different length.
+                comp = c1.Rows.Count.CompareTo(c2.Rows.Count);
+                if (comp != 0)
+                {
+                    result.Compare = comp;
+                    result.Property = classPath + ".DataTable.Count";
+                    result.X = c1.Rows.Count.ToString();
+                    result.Y = c2.Rows.Count.ToString();
+                    return result;
+                }
+
+                // The columns of the first table are walked; one that c2 lacks reads as null
+                // there. The last mismatch found is the one reported.
                 for (int r = 0; r < c1.Rows.Count; r++)
                 {
                     var row1 = c1.Rows[r];
                     
                     foreach (DataColumn col in c1.Columns)
                     {
-                        if (row1[col].ToString() != c2.Rows[r][col.ColumnName].ToString())
+                        var value2 = c2.Columns.Contains(col.ColumnName) ? c2.Rows[r][col.ColumnName].ToString() : null;
+                        if (row1[col].ToString() != value2)
                         {
                             comp = 1;
 
                             colName = $@"Row {r} / Col {col.ColumnName}";
                             result.X = row1[col].ToString();
-                            result.Y = c2.Rows[r][col.ColumnName].ToString();
+                            result.Y = value2;
                         }
                     }
                 }
@@ -197,7 +208,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
                 if (comp != 0)
                 {
                     result.Compare = comp;
-                    result.Property += ".Count";
+                    result.Property = classPath + ".Count";
                     result.X = c1.Count.ToString();
                     result.Y = c2.Count.ToString();
                     return result;
@@ -229,7 +240,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
                 if (comp != 0)
                 {
                     result.Compare = comp;
-                    result.Property += ".Count";
+                    result.Property = classPath + ".Count";
                     result.X = c1.Count.ToString();
                     result.Y = c2.Count.ToString();
                     return result;
@@ -364,7 +375,6 @@ namespace SolmeBex.Tools.Helper.DataTypes.Objects
                         continue;
                     }
 
-                    // Indexed properties would throw here, since they are read without arguments.
                     var valX = prop.GetValue(x, null);
                     var valY = prop.GetValue(y, null);
 

@@ -23,7 +23,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Processes
             string error;
             bool exited = ProcessHelper.StartProcess(executableFilePath, arguments, out output, out error, onStarting);
 
-            // A false result here means a positive exit code. The exception message holds the
+            // A false result here means an exit code other than zero. The exception message holds the
             // command line and both outputs, and the Data entry "Error" holds stderr alone.
             if (!exited)
             {
@@ -49,7 +49,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Processes
             output = null;
             error = null;
 
-            var proc = new System.Diagnostics.Process();
+            using var proc = new System.Diagnostics.Process();
             var info = new System.Diagnostics.ProcessStartInfo();
 
             info.CreateNoWindow = true;
@@ -70,14 +70,15 @@ namespace SolmeBex.Tools.Helper.DataTypes.Processes
             onStarting?.Invoke(proc);
 
             proc.Start();
-            // Both streams are read only after the process exits. Output large enough to fill a
-            // pipe buffer can make the child block, and then WaitForExit never returns.
+            // Both streams are read while the process runs, so a child with much output never
+            // blocks on a full pipe.
+            var errorTask = proc.StandardError.ReadToEndAsync();
+            output = proc.StandardOutput.ReadToEnd();
+            error = errorTask.Result;
             proc.WaitForExit();
 
-            output = proc.StandardOutput.ReadToEnd();
-            error = proc.StandardError.ReadToEnd();
-            // Only exit codes above zero count as failure; negative codes are reported as success.
-            if (proc.ExitCode > 0)
+            // Every exit code other than zero counts as failure.
+            if (proc.ExitCode != 0)
             {
                 error = error + "\r\n\r\nExit Code " + proc.ExitCode;
                 // If stderr was empty, the leading blank lines are removed so the message starts

@@ -489,10 +489,10 @@ namespace SolmeBex.Tools.Helper.DataTypes.Strings
             // Check for true ascii code
             foreach (var c in text)
             {
-                // Every char must lie in 23..126 or be 203; any other character makes the whole
+                // Every char must lie in 32..126 or be 203; any other character makes the whole
                 // result null rather than being skipped.
                 int z = c;
-                if (z < 23 || z > 126)
+                if (z < 32 || z > 126)
                 {
                     if (z == 203) // Ë
                         continue;
