@@ -31,7 +31,11 @@ namespace SolmeBex.CoolStorage.Versionierung
         public CSVersion AddVersion()
         {
             CSVersion value = new CSVersion(_tableName);
-            Add(this.Count + 1, value);
+            // The next free number, also when versions were added with explicit numbers.
+            int version = this.Count + 1;
+            while (ContainsKey(version))
+                version++;
+            Add(version, value);
 
             return value;
         }
@@ -692,7 +696,6 @@ namespace SolmeBex.CoolStorage.Versionierung
                         return CSVersionDataType.Int64;
                     }
                 // Decimal
-                case "real":
                 case "money":
                 case "smallmoney":
                 case "numeric":
@@ -700,6 +703,7 @@ namespace SolmeBex.CoolStorage.Versionierung
                         return CSVersionDataType.Decimal;
                     }
                 // Float
+                case "real":
                 case "float4":
                     {
                         return CSVersionDataType.Float;

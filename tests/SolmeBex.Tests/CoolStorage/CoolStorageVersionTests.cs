@@ -110,6 +110,7 @@ namespace SolmeBex.Tests.CoolStorage
             Assert.Equal((CSVersionDataType.NVarchar, 50, true), (spalten[1].Type, spalten[1].Length, spalten[1].Nullable));
             Assert.Equal((CSVersionDataType.Decimal, 18, 2), (spalten[2].Type, spalten[2].Length, spalten[2].Precision));
             Assert.Equal(CSVersionDataType.Int64, "bigint".ToCSVersionDataType());
+            Assert.Equal(CSVersionDataType.Float, "real".ToCSVersionDataType());
             Assert.Equal(CSVersionDataType.NVarchar, "NVARCHAR".ToCSVersionDataType());
         }
     }
