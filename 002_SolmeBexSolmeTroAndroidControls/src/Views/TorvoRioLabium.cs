@@ -77,6 +77,7 @@ namespace SolmeBex.SolmeTro.Android.Controls.Views
 			TypedArray styledAttributes =
 					Context.ObtainStyledAttributes(attrs, Resource.Styleable.TorvoRioLabium, 0, 0);
 			ButtonHeight = (int)styledAttributes.GetDimension(Resource.Styleable.TorvoRioLabium_buttonHeight, 64);
+			styledAttributes.Recycle();
 			_height = ButtonHeight;
 			SetClipChildren(true);
 			SetOnTouchListener(this);

@@ -112,6 +112,13 @@ namespace Android.Content.Res
             }
             throw new NotSupportedException("Dimension expected: " + value);
         }
+
+        /// <summary>
+        /// Gives the array back; the stand-in keeps no pool, so nothing is left to do.
+        /// </summary>
+        public void Recycle()
+        {
+        }
     }
 
     /// <summary>
