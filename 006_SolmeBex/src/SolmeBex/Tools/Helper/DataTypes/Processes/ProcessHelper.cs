@@ -23,8 +23,8 @@ namespace SolmeBex.Tools.Helper.DataTypes.Processes
             string error;
             bool exited = ProcessHelper.StartProcess(executableFilePath, arguments, out output, out error, onStarting);
 
-            // A false result here means an exit code other than zero. The exception message holds the
-            // command line and both outputs, and the Data entry "Error" holds stderr alone.
+            // A false result here means an exit code other than zero. The exception message holds
+            // the command line and both outputs, and the Data entry "Error" holds stderr alone.
             if (!exited)
             {
                 var ex = new Exception(executableFilePath + " " + arguments + "\r\n\r\n" + output + "\r\n\r\n" + error);
