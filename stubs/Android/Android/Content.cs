@@ -29,7 +29,7 @@ namespace Android.Content
         public Drawable GetDrawable(int id)
         {
             using (ResourceTable.RequireFile(id, "Drawable", "Mipmap"))
-                return new Drawable(ResourceTable.NameOf(id, "Drawable", "Mipmap").Value.Name);
+                return new Drawable();
         }
 
         public virtual Java.Lang.Object GetSystemService(string name)

@@ -70,14 +70,8 @@ namespace Android.Graphics.Drawables
 {
     public class Drawable : Java.Lang.Object
     {
-        internal Drawable(string name)
+        internal Drawable()
         {
-            Name = name;
         }
-
-        /// <summary>
-        /// The resource name the drawable was loaded from.
-        /// </summary>
-        internal string Name { get; }
     }
 }

@@ -47,7 +47,6 @@ namespace Android.Views
 
         private ViewStates _visibility = ViewStates.Visible;
         private bool _enabled = true;
-        private int _measuredWidth;
         private int _measuredHeight;
 
         public View(Context context) : this(context, null)
@@ -92,8 +91,6 @@ namespace Android.Views
 
         public Drawable Background { get; set; }
 
-        internal Color? BackgroundColor { get; private set; }
-
         public IViewParent Parent { get; internal set; }
 
         public View RootView => Parent is View parent ? parent.RootView : this;
@@ -108,8 +105,6 @@ namespace Android.Views
 
         public int Height => Bottom - Top;
 
-        public int MeasuredWidth => _measuredWidth & MeasuredSizeMask;
-
         public int MeasuredHeight => _measuredHeight & MeasuredSizeMask;
 
         public event EventHandler Click;
@@ -121,9 +116,11 @@ namespace Android.Views
             return handler != null;
         }
 
+        /// <summary>
+        /// Nothing is drawn on the stand-in.
+        /// </summary>
         public void SetBackgroundColor(Color color)
         {
-            BackgroundColor = color;
         }
 
         /// <summary>
@@ -145,7 +142,6 @@ namespace Android.Views
 
         protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
         {
-            _measuredWidth = measuredWidth;
             _measuredHeight = measuredHeight;
         }
 

@@ -16,8 +16,6 @@ namespace Android.Webkit
 
         public string Url { get; private set; }
 
-        internal WebViewClient WebViewClient { get; private set; }
-
         internal WebChromeClient WebChromeClient { get; private set; }
 
         public void LoadUrl(string url)
@@ -25,9 +23,11 @@ namespace Android.Webkit
             Url = url;
         }
 
+        /// <summary>
+        /// No page is fetched, so the client is never asked.
+        /// </summary>
         public void SetWebViewClient(WebViewClient client)
         {
-            WebViewClient = client;
         }
 
         public void SetWebChromeClient(WebChromeClient client)
@@ -44,11 +44,11 @@ namespace Android.Webkit
 
         public bool DomStorageEnabled { get; set; }
 
-        internal bool AppCacheEnabled { get; private set; }
-
+        /// <summary>
+        /// No page is fetched, so nothing is cached.
+        /// </summary>
         public void SetAppCacheEnabled(bool flag)
         {
-            AppCacheEnabled = flag;
         }
     }
 

@@ -120,11 +120,11 @@ namespace Android.Widget
         {
         }
 
-        internal Drawable Drawable { get; private set; }
-
+        /// <summary>
+        /// Nothing is drawn on the stand-in.
+        /// </summary>
         public void SetImageDrawable(Drawable drawable)
         {
-            Drawable = drawable;
         }
     }
 

@@ -93,21 +93,21 @@ namespace Android.Host
                         Show(device, activity);
                         break;
                     case "type":
-                        var editText = Find<EditText>(device, activity, words);
+                        var editText = Find<EditText>(activity, words);
                         editText.Text = words.Length > 2 ? words[2] : "";
                         break;
                     case "tick":
-                        Find<CheckBox>(device, activity, words).PerformClick();
+                        Find<CheckBox>(activity, words).PerformClick();
                         break;
                     case "choose":
-                        var spinner = Find<Spinner>(device, activity, words);
+                        var spinner = Find<Spinner>(activity, words);
                         var index = words.Length > 2 && int.TryParse(words[2], out var i) ? i : throw new CommandException("choose needs an item index");
                         if (spinner.Adapter == null || index < 0 || index >= spinner.Adapter.Count)
                             throw new CommandException("no item " + index + " in " + words[1]);
                         spinner.SetSelection(index);
                         break;
                     case "click":
-                        Find<View>(device, activity, words).PerformClick();
+                        Find<View>(activity, words).PerformClick();
                         break;
                     case "back":
                         (activity ?? throw new CommandException("no activity")).OnBackPressed();
@@ -132,7 +132,7 @@ namespace Android.Host
         /// <summary>
         /// The view of the current activity with that id's name; a person can use only shown, enabled views.
         /// </summary>
-        private static T Find<T>(Device device, Activity activity, string[] words) where T : View
+        private static T Find<T>(Activity activity, string[] words) where T : View
         {
             if (activity == null)
                 throw new CommandException("no activity");

@@ -224,12 +224,7 @@ namespace Android.Host
         private void Launch(Type type)
         {
             var activity = (Activity)Activator.CreateInstance(type);
-            if (Resumed != null)
-            {
-                var previous = Resumed;
-                Resumed = null;
-                previous.PerformPause();
-            }
+            PauseResumed();
             _stack.Add(activity);
             activity.PerformCreate();
             if (!activity.Finishing)
@@ -269,18 +264,20 @@ namespace Android.Host
         /// </summary>
         internal void FinishAll()
         {
-            if (Resumed != null)
-            {
-                var current = Resumed;
-                Resumed = null;
-                current.PerformPause();
-            }
+            PauseResumed();
             while (_stack.Count > 0)
             {
                 var activity = Top;
                 _stack.RemoveAt(_stack.Count - 1);
                 activity.PerformDestroy();
             }
+        }
+
+        private void PauseResumed()
+        {
+            var current = Resumed;
+            Resumed = null;
+            current?.PerformPause();
         }
 
         #endregion

@@ -81,7 +81,7 @@ namespace Android.Host
                 if (stream == null)
                     throw new Resources.NotFoundException("No file " + folder + "/" + name + " for " + value);
             }
-            return new Drawable(name);
+            return new Drawable();
         }
 
         /// <summary>
