@@ -201,9 +201,10 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
                 hashSetting.Value = hash;
                 hashSetting.Save();
             }
-            else
+            else if (hashSetting.Value != null)
             {
-                // Opting out drops a hash stored by an earlier sign-in.
+                // Opting out drops a hash stored by an earlier sign-in; where none is stored,
+                // nothing is written.
                 hashSetting.Value = null;
                 hashSetting.Save();
             }

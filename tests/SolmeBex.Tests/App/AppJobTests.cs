@@ -70,6 +70,16 @@ namespace SolmeBex.Tests.App
         }
 
         [Fact]
+        public void SignIn_TwoTapsBeforeTheAnswerOpenThePortalPage()
+        {
+            using var portal = AppProcess.StartPortal(_port, "anna:geheim");
+            using var app = AppProcess.StartApp(_home, _port);
+            app.Send("wait LoginActivity", "type editBenutzer anna", "type editPasswort geheim", "click btnLogin", "click btnLogin", "wait WebViewActivity");
+            app.Expect("now WebViewActivity");
+            Assert.Equal(0, app.Quit());
+        }
+
+        [Fact]
         public void RememberedPassword_SignsInWithStoredHashWithoutPortal()
         {
             string url;
