@@ -30,7 +30,7 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
 
         private string _username;
         private string _password;
-        private bool _savePasword;
+        private bool _savePassword;
         private int _portalSelectedIndex;
         private bool _formEnabled;
         private bool _useSavedPassword;
@@ -73,8 +73,8 @@ namespace SolmeBex.SolmeTro.Controller.Core.ViewModels
 
         public bool SavePassword
         {
-            get => _savePasword;
-            set => Set(() => SavePassword, ref _savePasword, value);
+            get => _savePassword;
+            set => Set(() => SavePassword, ref _savePassword, value);
         }
 
         public bool FormEnabled
