@@ -15,7 +15,7 @@ namespace SolmeBex.SolmeTro.Controller.Core.Attributes
         {
             // Maps each key to the class carrying the attribute; a key used on two classes makes
             // ToDictionary throw.
-            return assembly.GetTypes().Select(d => d.GetCustomAttributes<NavigationTargetAttribute>().Select(e => (e, d))).SelectMany(d => d).ToDictionary(d => d.e._targetKey, d => d.d);
+            return assembly.GetTypes().Select(type => type.GetCustomAttributes<NavigationTargetAttribute>().Select(attribute => (attribute, type))).SelectMany(pairs => pairs).ToDictionary(pair => pair.attribute._targetKey, pair => pair.type);
         }
 
         public NavigationTargetAttribute(string targetKey)
