@@ -117,9 +117,9 @@ namespace SolmeBex.SolmeTro.Android.Controls.Views
 
 		protected override void OnLayout(bool changed, int l, int t, int r, int b)
 		{
-			// One percent of the width, not screen density; horizontal positions below are
+			// One percent of the width; horizontal positions below are
 			// percentages of this, so the grab handle spans 40% to 60%.
-			float density = (r - l) / 100.0F; // 1 % del ancho del control
+			float onePercentWidth = (r - l) / 100.0F; // 1 % del ancho del control
 			float BUTTON_WIDTH = 100.0F / 3;
 			float currentBottom = b - t;
 
@@ -144,7 +144,7 @@ namespace SolmeBex.SolmeTro.Android.Controls.Views
 				if (child.Visibility != ViewStates.Visible) continue;
 				if (child.Tag?.ToString() == TAG_LABIUM)
 				{
-					child.Layout((int)(density * 40F), 0, (int)(density * 60F), (int)_minHeight);
+					child.Layout((int)(onePercentWidth * 40F), 0, (int)(onePercentWidth * 60F), (int)_minHeight);
 					child.Background = LabiumDrawable;
 				}
 				else if (child.Tag?.ToString() == TAG_SEPARATOR)
@@ -169,17 +169,17 @@ namespace SolmeBex.SolmeTro.Android.Controls.Views
 					// for example 5 buttons gives a row of three, then a row of two at half width.
 					if ((buttonsLeft > 2 || currentColumn > 1) || ((currentColumn > 0) && buttonsLeft > 1))
 					{
-						left = (int)(currentColumn * BUTTON_WIDTH * density);
+						left = (int)(currentColumn * BUTTON_WIDTH * onePercentWidth);
 						// Rows stack upward from the bottom.
 						top = (int)(currentBottom - (currentRow + 1) * ButtonHeight);
-						right = (int)(currentColumn * BUTTON_WIDTH * density + BUTTON_WIDTH * density);
+						right = (int)(currentColumn * BUTTON_WIDTH * onePercentWidth + BUTTON_WIDTH * onePercentWidth);
 						bottom = top + ButtonHeight;
 					}
 					else if (buttonsLeft > 1 || currentColumn > 0)
 					{
-						left = (int)(currentColumn * 50.0F * density);
+						left = (int)(currentColumn * 50.0F * onePercentWidth);
 						top = (int)(currentBottom - (currentRow + 1) * ButtonHeight);
-						right = (int)(currentColumn * 50.0F * density + 50.0F * density);
+						right = (int)(currentColumn * 50.0F * onePercentWidth + 50.0F * onePercentWidth);
 						bottom = top + ButtonHeight;
 					}
 					else
