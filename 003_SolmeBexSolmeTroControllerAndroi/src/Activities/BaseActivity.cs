@@ -194,7 +194,7 @@ namespace SolmeBex.SolmeTro.Controller.Android.Activities
                 case TextView textView:
                     // Keeps the existing style, e.g. bold text picks the Bold variant; a view with
                     // no typeface uses Normal.
-                    textView.Typeface = SelectFont(fontAssetName, textView.Typeface?.Style ?? 0);
+                    textView.Typeface = SelectFont(fontAssetName, textView.Typeface?.Style ?? TypefaceStyle.Normal);
                     break;
                 case ViewGroup viewGroup:
                     IterateViewGroup(viewGroup, fontAssetName);
@@ -207,7 +207,7 @@ namespace SolmeBex.SolmeTro.Controller.Android.Activities
                         if (property != null)
                         {
                             var oldTypeface = property.GetValue(view) as Typeface;
-                            property.SetValue(view, SelectFont(fontAssetName, oldTypeface?.Style ?? 0));
+                            property.SetValue(view, SelectFont(fontAssetName, oldTypeface?.Style ?? TypefaceStyle.Normal));
                         }
                         break;
                     }
