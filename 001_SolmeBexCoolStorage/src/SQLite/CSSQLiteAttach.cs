@@ -11,7 +11,7 @@ namespace SolmeBex.CoolStorage.SQLite
         private readonly CSDataProviderSQLite _database;
 
         public CSSQLiteAttach()
-            : this("_DEFAULT_")
+            : this(CSConfig.DefaultContext)
         {
         }
 
