@@ -9,7 +9,7 @@ namespace SolmeBex.CoolStorage.ObjektInfos
     /// <remarks>Diese ObjektInfo speichert Daten hier in der Datenbank.</remarks>
     [TablePrefix]
     [TableVersion]
-    [MapTo("TorvoRioCoolStorage_{0}ObjektInfos", "_REFERENCEOBJECT_")]
+    [MapTo("TorvoRioCoolStorage_{0}ObjektInfos", CSConfig.ReferenceContext)]
     public class ObjektInfo<T> : CSObject<ObjektInfo<T>, Guid>, IObjektInfo
     {
 
@@ -98,31 +98,31 @@ namespace SolmeBex.CoolStorage.ObjektInfos
         /// </summary>
         protected static void CheckVersion(Versionierung.CSVersionNumber versionierung)
         {
-            Versionierung.CSVersionTable table_Module;
+            Versionierung.CSVersionTable table;
             Versionierung.CSVersion versionEintrag = versionierung.AddVersion();
 
             // Tabelle anlegen
-            versionEintrag.CreateTable(out table_Module);
+            versionEintrag.CreateTable(out table);
             // Guid is NOT NULL and the primary key; the four-bool form chooses the
             // nullable/primaryKey overload.
-            table_Module.Spalten.Add("Guid", Versionierung.CSVersionDataType.Guid, false, true);
+            table.Spalten.Add("Guid", Versionierung.CSVersionDataType.Guid, false, true);
 
             // The nullable default here is true, so ErstelltVon may be NULL.
-            table_Module.Spalten.Add("ErstelltVon", Versionierung.CSVersionDataType.NVarchar, 50);
-            table_Module.Spalten.Add("ErstelltAm", Versionierung.CSVersionDataType.DateTime, false);
+            table.Spalten.Add("ErstelltVon", Versionierung.CSVersionDataType.NVarchar, 50);
+            table.Spalten.Add("ErstelltAm", Versionierung.CSVersionDataType.DateTime, false);
 
-            table_Module.Spalten.Add("ZuletztBearbeitetVon", Versionierung.CSVersionDataType.NVarchar, 50);
-            table_Module.Spalten.Add("ZuletztBearbeitetAm", Versionierung.CSVersionDataType.DateTime, false);
+            table.Spalten.Add("ZuletztBearbeitetVon", Versionierung.CSVersionDataType.NVarchar, 50);
+            table.Spalten.Add("ZuletztBearbeitetAm", Versionierung.CSVersionDataType.DateTime, false);
 
-            table_Module.Spalten.Add("InBearbeitungDurch", Versionierung.CSVersionDataType.NVarchar, 50);
+            table.Spalten.Add("InBearbeitungDurch", Versionierung.CSVersionDataType.NVarchar, 50);
             // DateTime with no length or precision, and nullable, to match the DateTime? property.
-            table_Module.Spalten.Add("InBearbeitungSeit", Versionierung.CSVersionDataType.DateTime);
+            table.Spalten.Add("InBearbeitungSeit", Versionierung.CSVersionDataType.DateTime);
             // Default 0 for Status and Quelle, so rows inserted without them still meet NOT NULL.
-            table_Module.Spalten.Add("Status", Versionierung.CSVersionDataType.Int16, false, 0, 0, false, false, (int)0);
-            table_Module.Spalten.Add("Quelle", Versionierung.CSVersionDataType.Int16, false, 0, 0, false, false, (int)0);
+            table.Spalten.Add("Status", Versionierung.CSVersionDataType.Int16, false, 0, 0, false, false, 0);
+            table.Spalten.Add("Quelle", Versionierung.CSVersionDataType.Int16, false, 0, 0, false, false, 0);
 
             // Varchar(100), not NVarchar, so the table name is stored without Unicode.
-            table_Module.Spalten.Add("Tabelle", Versionierung.CSVersionDataType.Varchar, true, 100);
+            table.Spalten.Add("Tabelle", Versionierung.CSVersionDataType.Varchar, true, 100);
         }
         #endregion
 
