@@ -215,21 +215,20 @@ namespace SolmeBex.CoolStorage.Versionierung
             Changes.Add(CSVersionColumn.Drop(_tableName, columnName));
         }
         /// <summary>Benennt eine vorhandene Spalte um.</summary>
-        /// <param name="olddColumnName">Der alte Spaltenname</param>
+        /// <param name="oldColumnName">Der alte Spaltenname</param>
         /// <param name="newColumnName">Der neue Spaltenname</param>
-        public void RenameColumn(string olddColumnName, string newColumnName)
+        public void RenameColumn(string oldColumnName, string newColumnName)
         {
-            Changes.Add(CSVersionColumn.Rename(_tableName, olddColumnName, newColumnName));
+            Changes.Add(CSVersionColumn.Rename(_tableName, oldColumnName, newColumnName));
         }
 
         /// <summary>Legt eine neue Tabelle an.</summary>
         /// <param name="newTable">Enthält die neue Tabelle nach Rückgabe.</param>
         public void CreateTable(out CSVersionTable newTable)
         {
-            CSVersionColumnCollection spalten;
             // The collection handed back by Create is not used here; callers reach the columns
             // through newTable.Spalten.
-            newTable = CSVersionTable.Create(_tableName, out spalten);
+            newTable = CSVersionTable.Create(_tableName, out _);
             Changes.Add(newTable);
         }
         /// <summary>Löscht die Tabelle.</summary>
@@ -263,9 +262,7 @@ namespace SolmeBex.CoolStorage.Versionierung
         /// <param name="filter">Der Filter.</param>
         public void CreateIndex(string indexName, out CSVersionIndex newIndex, bool unique = false, string filter = null)
         {
-            CSVersionIndexColumnCollection spalten;
-
-            newIndex = CSVersionIndex.Create(_tableName, indexName, out spalten, unique, filter);
+            newIndex = CSVersionIndex.Create(_tableName, indexName, out _, unique, filter);
             Changes.Add(newIndex);
         }
         /// <summary>Löscht einen Index.</summary>
@@ -769,29 +766,29 @@ namespace SolmeBex.CoolStorage.Versionierung
                 MapToAttribute mapTo = (MapToAttribute)Attribute.GetCustomAttribute(propInfo, typeof(MapToAttribute), true);
                 if (mapTo != null) columnName = mapTo.Name;
 
-                CSVersionDataType type2 = CSVersionDataType.Undefined;
+                CSVersionDataType dataType = CSVersionDataType.Undefined;
                 int? length = null; int? precision = null;
 
                 SqlDataTypeAttribute sqlDataType = (SqlDataTypeAttribute)Attribute.GetCustomAttribute(propInfo, typeof(SqlDataTypeAttribute), true);
                 if (sqlDataType != null)
                 {
-                    type2 = sqlDataType.SqlType;
+                    dataType = sqlDataType.SqlType;
                     length = sqlDataType.Length;
                     precision = sqlDataType.Precision;
                 }
                 // An SqlDataTypeAttribute left at Undefined still falls back to the CLR type of
                 // the property.
-                if (type2 == CSVersionDataType.Undefined)
-                    type2 = propInfo.PropertyType.ToCSVersionDataType();
+                if (dataType == CSVersionDataType.Undefined)
+                    dataType = propInfo.PropertyType.ToCSVersionDataType();
 
                 // Default precision is 5 for floating and decimal types and 0 otherwise. Default
                 // length is 50 for Varchar and NVarchar, 18 for numeric types, and 0 otherwise.
                 // Example: a decimal property without an attribute becomes length 18, precision 5.
                 if (precision == null)
-                    if (type2 == CSVersionDataType.Double || type2 == CSVersionDataType.Float || type2 == CSVersionDataType.Decimal) precision = 5; else precision = 0;
+                    if (dataType == CSVersionDataType.Double || dataType == CSVersionDataType.Float || dataType == CSVersionDataType.Decimal) precision = 5; else precision = 0;
                 if (length == null)
-                    if (type2 == CSVersionDataType.NVarchar || type2 == CSVersionDataType.Varchar) length = 50;
-                    else if (type2 == CSVersionDataType.Decimal || type2 == CSVersionDataType.Double || type2 == CSVersionDataType.Float) length = 18;
+                    if (dataType == CSVersionDataType.NVarchar || dataType == CSVersionDataType.Varchar) length = 50;
+                    else if (dataType == CSVersionDataType.Decimal || dataType == CSVersionDataType.Double || dataType == CSVersionDataType.Float) length = 18;
                     else length = 0;
 
 
@@ -811,7 +808,7 @@ namespace SolmeBex.CoolStorage.Versionierung
 
 
                 // Column hinzufügen
-                result.Add(columnName, type2, nullable, length.Value, precision.Value, primaryKey, autoIncrement, (object)nullValue);
+                result.Add(columnName, dataType, nullable, length.Value, precision.Value, primaryKey, autoIncrement, nullValue);
             }
 
             return result;
