@@ -36,22 +36,22 @@ public class GZipCompression : CompressionBase
 		}
 		// By default the temp file sits next to the target with a "~" prefix, e.g. /data/a.db
 		// becomes /data/~a.db.
-		string text = ((CompressionHelper.TempPathSelector == null) ? Path.Combine(Path.GetDirectoryName(targetPath), "~" + Path.GetFileName(targetPath)) : CompressionHelper.TempPathSelector(targetPath, FileExtension));
+		string tempPath = ((CompressionHelper.TempPathSelector == null) ? Path.Combine(Path.GetDirectoryName(targetPath), "~" + Path.GetFileName(targetPath)) : CompressionHelper.TempPathSelector(targetPath, FileExtension));
 		using (GZipStream gZipStream = new GZipStream(inStream, CompressionMode.Decompress))
 		{
-			using FileStream fileStream = File.Create(text);
-			byte[] array = new byte[4096];
+			using FileStream fileStream = File.Create(tempPath);
+			byte[] buffer = new byte[4096];
 			int count;
-			while ((count = gZipStream.Read(array, 0, array.Length)) > 0)
+			while ((count = gZipStream.Read(buffer, 0, buffer.Length)) > 0)
 			{
 				// On cancel the partial temp file is deleted and targetPath is left untouched.
 				if (OnShouldCancel())
 				{
 					fileStream.Close();
-					File.Delete(text);
+					File.Delete(tempPath);
 					return;
 				}
-				fileStream.Write(array, 0, count);
+				fileStream.Write(buffer, 0, count);
 				// Progress counts decompressed bytes written, measured against originalFileSize.
 				OnProgressChanged(fileStream.Position, originalFileSize, Path.GetFileName(targetPath), CompressionMethod, CompressionStatus.Download);
 			}
@@ -59,7 +59,7 @@ public class GZipCompression : CompressionBase
 			gZipStream.Close();
 		}
 		// The target is replaced only after decompression has fully completed.
-		File.Copy(text, targetPath, overwrite: true);
-		File.Delete(text);
+		File.Copy(tempPath, targetPath, overwrite: true);
+		File.Delete(tempPath);
 	}
 }

@@ -13,10 +13,10 @@ public static class GzipHelper
 	public static void Compress(string filePathName, bool keepOriginal)
 	{
 		// The output name has ".gz" appended, e.g. a.db becomes a.db.gz.
-		string text = filePathName + ".gz";
+		string gzPath = filePathName + ".gz";
 		using (FileStream fileStream = File.OpenRead(filePathName))
 		{
-			using FileStream destination = File.Create(text);
+			using FileStream destination = File.Create(gzPath);
 			using GZipStream stream = new GZipStream(destination, CompressionMode.Compress);
 			// gzip is disposed before the file because it was declared later, so the trailer is
 			// flushed first.

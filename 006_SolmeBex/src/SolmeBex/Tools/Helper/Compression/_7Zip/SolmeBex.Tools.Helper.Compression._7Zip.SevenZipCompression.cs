@@ -33,7 +33,7 @@ public class SevenZipCompression : CompressionBase
 		{
 			throw new ArgumentException("Eingangsstream ist nicht lesbar", "inStream");
 		}
-		string text = ((CompressionHelper.TempPathSelector == null) ? Path.Combine(Path.GetDirectoryName(targetPath), "~" + Path.GetFileName(targetPath)) : CompressionHelper.TempPathSelector(targetPath, FileExtension));
+		string tempPath = ((CompressionHelper.TempPathSelector == null) ? Path.Combine(Path.GetDirectoryName(targetPath), "~" + Path.GetFileName(targetPath)) : CompressionHelper.TempPathSelector(targetPath, FileExtension));
 		if (string.IsNullOrEmpty(SevenZipHelper.PathToExecutable))
 		{
 			MemoryStream memoryStream = new MemoryStream();
@@ -43,13 +43,13 @@ public class SevenZipCompression : CompressionBase
 				bool canceled = false;
 				// Progress is reported under the target's file name, not the temp name, and the
 				// percentage argument is dropped.
-				SevenZipHelper.DecompressStream(copyStream, text, originalFileSize, delegate(int progress, long bytesAktuell, long bytesGesamt, string fileName, CompressionMethod compressionMethod, CompressionStatus compressionStatus)
+				SevenZipHelper.DecompressStream(copyStream, tempPath, originalFileSize, delegate(int progress, long bytesAktuell, long bytesGesamt, string fileName, CompressionMethod compressionMethod, CompressionStatus compressionStatus)
 				{
 					OnProgressChanged(bytesAktuell, bytesGesamt, Path.GetFileName(targetPath), compressionMethod, compressionStatus);
 				}, () => canceled = OnShouldCancel());
 				if (canceled)
 				{
-					File.Delete(text);
+					File.Delete(tempPath);
 					copyStream.Close();
 					memoryStream.Close();
 					memoryStream.Dispose();
@@ -58,9 +58,9 @@ public class SevenZipCompression : CompressionBase
 			}
 			catch (CompressionException ex)
 			{
-				if (File.Exists(text))
+				if (File.Exists(tempPath))
 				{
-					File.Delete(text);
+					File.Delete(tempPath);
 				}
 				byte[] buffer = new byte[1024];
 				// The remaining input is read through copyStream before throwing, so memoryStream
@@ -74,7 +74,7 @@ public class SevenZipCompression : CompressionBase
 			memoryStream.Close();
 			memoryStream.Dispose();
 		}
-		File.Copy(text, targetPath, overwrite: true);
-		File.Delete(text);
+		File.Copy(tempPath, targetPath, overwrite: true);
+		File.Delete(tempPath);
 	}
 }
