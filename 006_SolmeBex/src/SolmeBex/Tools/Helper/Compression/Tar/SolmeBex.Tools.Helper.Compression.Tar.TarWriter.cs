@@ -68,12 +68,12 @@ public class TarWriter : LegacyTarWriter
 	}
 
 	/// <summary>
-	/// userId and groupId are strings and go into the header's name fields, not numeric ids.
+	/// userName and groupName go into the header's name fields.
 	/// </summary>
-	public void Write(Stream data, long dataSizeInBytes, string fileName, string userId, string groupId, int mode, DateTime lastModificationTime)
+	public void Write(Stream data, long dataSizeInBytes, string fileName, string userName, string groupName, int mode, DateTime lastModificationTime)
 	{
 		// Order matters here: header first, then exactly dataSizeInBytes of content, then padding.
-		WriteHeader(fileName, lastModificationTime, dataSizeInBytes, userId, groupId, mode);
+		WriteHeader(fileName, lastModificationTime, dataSizeInBytes, userName, groupName, mode);
 		WriteContent(dataSizeInBytes, data);
 		AlignTo512(dataSizeInBytes, isStreaming: false);
 	}
