@@ -12,7 +12,7 @@ namespace SolmeBex.Tools.Helper.DataTypes.Processes
         /// <summary>
         /// Startet eine Ausführbare Datei und GIBT im Fehlerfall Error-RückgabeWert zurück
         /// </summary>
-        public static string StartProcess(string executableFilePath, string arguments) => ProcessHelper.StartProcess(executableFilePath, arguments, (OnProcessStartingDelegate)null);
+        public static string StartProcess(string executableFilePath, string arguments) => ProcessHelper.StartProcess(executableFilePath, arguments, null);
 
         /// <summary>
         /// Startet eine Ausführbare Datei und GIBT im Fehlerfall Error-RückgabeWert zurück
@@ -21,11 +21,11 @@ namespace SolmeBex.Tools.Helper.DataTypes.Processes
         {
             string output;
             string error;
-            bool exited = ProcessHelper.StartProcess(executableFilePath, arguments, out output, out error, onStarting);
+            bool succeeded = ProcessHelper.StartProcess(executableFilePath, arguments, out output, out error, onStarting);
 
             // A false result here means an exit code other than zero. The exception message holds
             // the command line and both outputs, and the Data entry "Error" holds stderr alone.
-            if (!exited)
+            if (!succeeded)
             {
                 var ex = new Exception(executableFilePath + " " + arguments + "\r\n\r\n" + output + "\r\n\r\n" + error);
                 ex.Data.Add("Error", error);
