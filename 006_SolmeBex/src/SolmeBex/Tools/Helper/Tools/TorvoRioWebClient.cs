@@ -252,11 +252,10 @@ namespace SolmeBex.Tools.Helper.Tools
         /// <returns></returns>
         public string Upload(string url, UploadFile file, NameValueCollection form)
         {
-            string url1 = url;
             List<UploadFile> files = new List<UploadFile>();
             files.Add(file);
             // Same default buffer size as the list overload.
-            return this.Upload(url1, files, form, (long) 8192);
+            return this.Upload(url, files, form, 8192);
         }
 
         /// <summary>
@@ -269,10 +268,9 @@ namespace SolmeBex.Tools.Helper.Tools
         /// <returns></returns>
         public string Upload(string url, UploadFile file, NameValueCollection form, long bufferSize)
         {
-            string url1 = url;
             List<UploadFile> files = new List<UploadFile>();
             files.Add(file);
-            return this.Upload(url1, files, form, bufferSize);
+            return this.Upload(url, files, form, bufferSize);
         }
 
         /// <summary>
