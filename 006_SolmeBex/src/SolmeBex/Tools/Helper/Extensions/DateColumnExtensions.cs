@@ -7,7 +7,7 @@ namespace SolmeBex.Tools.Helper.Extensions
 	/// <summary>
 	/// Diese Klasse enhtält Extensions für DataColumns
 	/// </summary>
-	public static class DateColumnExtensions
+	public static class DataColumnExtensions
 	{
 		/// <summary>
 		/// Verschiebt eine Column hinter eine angegebene Column

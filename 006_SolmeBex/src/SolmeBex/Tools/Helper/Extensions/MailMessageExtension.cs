@@ -21,14 +21,14 @@ namespace SolmeBex.Tools.Helper.Extensions
 			using (var _fileStream = new System.IO.FileStream(filePathName, System.IO.FileMode.Create))
 			{
 				// Get reflection info for MailWriter contructor
-				var _mailWriterContructor = _mailWriterType.GetConstructor(
+				var _mailWriterConstructor = _mailWriterType.GetConstructor(
 					BindingFlags.Instance | BindingFlags.NonPublic,
 					null,
 					new[] { typeof(System.IO.Stream), typeof(bool) },
 					null);
 
 				// Construct MailWriter object with our FileStream; no SMTP dot-stuffing in a file
-				var _mailWriter = _mailWriterContructor.Invoke(new object[] { _fileStream, false });
+				var _mailWriter = _mailWriterConstructor.Invoke(new object[] { _fileStream, false });
 				
 				// Get reflection info for SendAsync<SyncReadWriteAdapter>() method on MailMessage
 				var _sendMethod = typeof(MailMessage).GetMethod(

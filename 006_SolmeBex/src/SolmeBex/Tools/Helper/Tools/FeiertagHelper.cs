@@ -54,33 +54,33 @@ namespace SolmeBex.Tools.Helper.Tools
 
         public static List<Feiertag> GetFeiertage(int year)
         {
-            List<Feiertag> Feiertace = new List<Feiertag>();
+            List<Feiertag> feiertage = new List<Feiertag>();
             #region alle
-            Feiertace = new List<Feiertag>();
-            Feiertace.Add(new Feiertag(true, new DateTime(year, 1, 1), @"Neujahr"));
-            Feiertace.Add(new Feiertag(
+            feiertage = new List<Feiertag>();
+            feiertage.Add(new Feiertag(true, new DateTime(year, 1, 1), @"Neujahr"));
+            feiertage.Add(new Feiertag(
                 true, new DateTime(year, 1, 6), @"Heilige Drei Könige",
                 new List<Bundeslaender> {Bundeslaender.Baden_Wuerttemberg, Bundeslaender.Bayern, Bundeslaender.Sachsen_Anhalt}));
-            Feiertace.Add(new Feiertag(true, new DateTime(year, 5, 1), @"Tag der Arbeit"));
-            Feiertace.Add(new Feiertag(
+            feiertage.Add(new Feiertag(true, new DateTime(year, 5, 1), @"Tag der Arbeit"));
+            feiertage.Add(new Feiertag(
                 true, new DateTime(year, 8, 15), @"Mariä Himmelfahrt",
                 new List<Bundeslaender> {Bundeslaender.Bayern,Bundeslaender.Saarland}));
-            Feiertace.Add(new Feiertag(true, new DateTime(year, 10, 3), @"Tag der Deutschen Einheit"));
-            Feiertace.Add(new Feiertag(
+            feiertage.Add(new Feiertag(true, new DateTime(year, 10, 3), @"Tag der Deutschen Einheit"));
+            feiertage.Add(new Feiertag(
                 true, new DateTime(year, 10, 31), @"Reformationstag",
                 new List<Bundeslaender> {Bundeslaender.Brandenburg,Bundeslaender.Mecklenburg_Vorpommern,Bundeslaender.Sachsen_Anhalt,Bundeslaender.Sachsen,Bundeslaender.Thueringen}));
-            Feiertace.Add(new Feiertag(
+            feiertage.Add(new Feiertag(
                 true, new DateTime(year, 11, 1), @"Allerheiligen",
                 new List<Bundeslaender> {Bundeslaender.Baden_Wuerttemberg,Bundeslaender.Bayern,Bundeslaender.Nordrhein_Westfalen,Bundeslaender.Rheinland_Pfalz,Bundeslaender.Saarland}));
-            Feiertace.Add(new Feiertag(true, new DateTime(year, 12, 25), @"1. Weihnachtstag"));
-            Feiertace.Add(new Feiertag(true, new DateTime(year, 12, 26), @"2. Weihnachtstag"));
+            feiertage.Add(new Feiertag(true, new DateTime(year, 12, 25), @"1. Weihnachtstag"));
+            feiertage.Add(new Feiertag(true, new DateTime(year, 12, 26), @"2. Weihnachtstag"));
             // Movable feasts are offsets from Easter Sunday: -2, +1, +39, +50 and +60 days.
             DateTime datOster = GetOsterSonntag(year);
-            Feiertace.Add(new Feiertag(false, datOster.AddDays(-2), @"Karfreitag"));
-            Feiertace.Add(new Feiertag(false, datOster.AddDays(1), @"Ostermontag"));
-            Feiertace.Add(new Feiertag(false, datOster.AddDays(39), @"Christi Himmelfahrt"));
-            Feiertace.Add(new Feiertag(false, datOster.AddDays(50), @"Pfingstmontag"));
-            Feiertace.Add(new Feiertag(false, datOster.AddDays(60), @"Fronleichnam",
+            feiertage.Add(new Feiertag(false, datOster.AddDays(-2), @"Karfreitag"));
+            feiertage.Add(new Feiertag(false, datOster.AddDays(1), @"Ostermontag"));
+            feiertage.Add(new Feiertag(false, datOster.AddDays(39), @"Christi Himmelfahrt"));
+            feiertage.Add(new Feiertag(false, datOster.AddDays(50), @"Pfingstmontag"));
+            feiertage.Add(new Feiertag(false, datOster.AddDays(60), @"Fronleichnam",
                                        new List<Bundeslaender>
                                            {
                                                Bundeslaender.Baden_Wuerttemberg,
@@ -115,9 +115,9 @@ namespace SolmeBex.Tools.Helper.Tools
             }
             datBuss = datBuss.AddDays(shift);
 
-            Feiertace.Add(new Feiertag(false, datBuss, @"Buß- und Bettag",Bundeslaender.Sachsen));
+            feiertage.Add(new Feiertag(false, datBuss, @"Buß- und Bettag",Bundeslaender.Sachsen));
             #endregion
-            return Feiertace;
+            return feiertage;
         }
 
         #region berechnung Ostern
