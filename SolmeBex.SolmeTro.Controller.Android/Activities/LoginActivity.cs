@@ -8,7 +8,7 @@ using GalaSoft.MvvmLight.Helpers;
 namespace SolmeBex.SolmeTro.Controller.Android.Activities
 {
     [Activity(MainLauncher = true)]
-    [NavigationTarget("Login")]
+    [NavigationTarget(ViewModelLocator.LoginKey)]
     public class LoginActivity : BaseActivity<LoginVM>
     {
         private Binding _showPortalBinding;

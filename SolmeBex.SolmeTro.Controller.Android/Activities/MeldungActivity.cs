@@ -10,7 +10,7 @@ using GalaSoft.MvvmLight.Helpers;
 namespace SolmeBex.SolmeTro.Controller.Android.Activities
 {
     [Activity()]
-    [NavigationTarget("Meldung")]
+    [NavigationTarget(ViewModelLocator.MeldungKey)]
     public class MeldungActivity : BaseActivity<MeldungVM>
     {
         private Binding _titelBinding;

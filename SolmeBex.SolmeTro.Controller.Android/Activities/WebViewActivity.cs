@@ -12,7 +12,7 @@ using System.Linq.Expressions;
 namespace SolmeBex.SolmeTro.Controller.Android.Activities
 {
     [Activity()]
-    [NavigationTarget("WebView")]
+    [NavigationTarget(ViewModelLocator.WebViewKey)]
     public class WebViewActivity : BaseActivity<WebViewVM>
     {
         private Binding _urlBinding;
