@@ -546,12 +546,12 @@ namespace SolmeBex.Tools.Helper.DataTypes.Strings
                     int tableCheck = CheckEndingPoint(2, i, text);
                     if (tableCheck < 0)
                     {
-                        int num = Convert.ToInt32(text.Substring(i - 1, 2));
+                        int digitPair = Convert.ToInt32(text.Substring(i - 1, 2));
                         // Digit pairs 00..94 map to chars 32..126; 95..99 map to 200..204,
                         // skipping the gap between 127 and 199. Example: "42" becomes char 74
                         // ('J'), "97" becomes char 202.
-                        num = num < 95 ? num + 32 : num + 105;
-                        barcode += ((char)num).ToString();
+                        digitPair = digitPair < 95 ? digitPair + 32 : digitPair + 105;
+                        barcode += ((char)digitPair).ToString();
 
                         i += 2;
                     }
@@ -580,17 +580,17 @@ namespace SolmeBex.Tools.Helper.DataTypes.Strings
             {
                 // This reverses the char mapping: chars below 127 subtract 32, others subtract
                 // 105, giving code values 0..106.
-                int num = barcode[i - 1];
+                int symbolValue = barcode[i - 1];
 
                 // Ascii to Table128-ID
-                num = num < 127 ? num - 32 : num - 105;
+                symbolValue = symbolValue < 127 ? symbolValue - 32 : symbolValue - 105;
 
                 // The first symbol (the start code) counts with weight 1; the weight (i-1) for i=1
                 // is 0, so it is not added twice. Later symbols are weighted by position. Example:
                 // start 104, then 'A' (33) gives (104 + 1*33) % 103 = 34.
                 if (i == 1)
-                    checkSum = num;
-                checkSum = (checkSum + ((i - 1) * num)) % 103;
+                    checkSum = symbolValue;
+                checkSum = (checkSum + ((i - 1) * symbolValue)) % 103;
             }
 
             // Table128-ID to Ascii
