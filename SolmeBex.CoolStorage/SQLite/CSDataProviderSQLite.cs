@@ -120,7 +120,7 @@ namespace SolmeBex.CoolStorage.SQLite
             if (value == null)
                 return DBNull.Value;
             if (value is Enum)
-                return IsTextType(columnType) ? value.ToString() : (object)Convert.ToInt64(value, CultureInfo.InvariantCulture);
+                return IsTextType(columnType) ? value.ToString() : Convert.ToInt64(value, CultureInfo.InvariantCulture);
             if (value is Guid)
                 return value.ToString();
             return value;
