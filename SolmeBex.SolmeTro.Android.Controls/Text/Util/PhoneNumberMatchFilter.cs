@@ -10,7 +10,7 @@ namespace SolmeBex.SolmeTro.Android.Controls.Text.Util
             // Only the matched span is checked, so digits outside it do not count.
             var text = s?.SubSequence(start, end);
             // Accepts only numbers starting with "+" or "00".
-            return (text!.StartsWith("+") || text!.StartsWith("00"));
+            return text!.StartsWith("+") || text!.StartsWith("00");
         }
     }
 }
