@@ -129,7 +129,7 @@ namespace SolmeBex.SolmeTro.Controller.Android.Activities
             switch (_pageKey)
             {
                 // Alert pages switch without animation in both directions.
-                case "Meldung":
+                case Core.ViewModels.ViewModelLocator.MeldungKey:
                     OverridePendingTransition(0, 0);
                     break;
                 default:
