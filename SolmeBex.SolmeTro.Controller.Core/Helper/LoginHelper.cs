@@ -55,11 +55,10 @@ namespace SolmeBex.SolmeTro.Controller.Core.Helper
                 throw new LoginException(UngueltigeAntwort);
             }
             // An attribute that is missing or not a number parses to 0 and counts as no error.
-            int.TryParse(responseElement?.Attribute("StatusCode")?.Value, out int statusCode);
             int.TryParse(responseElement?.Attribute("ErrorCode")?.Value, out int errorCode);
             string errorMessage = responseElement?.Attribute("ErrorMessage")?.Value;
 
-            // Only ErrorCode decides failure; StatusCode is read but not checked.
+            // Only ErrorCode decides failure; StatusCode is not checked.
             if (errorCode != 0)
             {
                 throw new LoginException(errorMessage);
