@@ -15,14 +15,14 @@ namespace SolmeBex.SolmeTro.Controller.Definitions
         public static void Init()
         {
             ViewModelLocator.TryRegister<Core.Services.ISettingService, SettingService>();
-            var folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            var databasePath = System.IO.Path.Combine(folder, "Database.db");
+            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            var databasePath = Path.Combine(folder, "Database.db");
 
             // The SQLite file is created empty on first start so the data provider always opens an
             // existing file.
-            if (!System.IO.File.Exists(databasePath))
+            if (!File.Exists(databasePath))
             {
-                System.IO.File.WriteAllText(databasePath, string.Empty);
+                File.WriteAllText(databasePath, string.Empty);
             }
 
             // Journal in memory with synchronous off trades crash durability for write speed on
