@@ -468,10 +468,9 @@ namespace SolmeBex.Tools.Helper.Tools
 
         private static void WriteToURL(WebRequest request, string data)
         {
-            byte[] bytes = null;
             // ISO-8859-1 maps each character to one byte. Characters outside Latin-1 cannot be
             // sent as they are.
-            bytes = Encoding.GetEncoding("iso-8859-1").GetBytes(data);
+            byte[] bytes = Encoding.GetEncoding("iso-8859-1").GetBytes(data);
 
             request.ContentLength = bytes.Length;
             using (Stream postStream = request.GetRequestStream())
